@@ -1,43 +1,81 @@
+using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 /// <summary>
-/// Sets up containers the way the module's calls imply: zeroed memory of the container's size
-/// with a proxy in word 0 that names it.
+/// Sets up containers the way the module's calls imply: zeroed memory of the container's size,
+/// with a proxy from AllocateProxy that names the container stored in its word 0.
 /// </summary>
 internal static unsafe class Setup
 {
-	internal static byte* Container(int size)
+	internal static byte* Memory(int size)
 	{
-		byte* container = (byte*)Marshal.AllocHGlobal(size);
+		byte* memory = (byte*)Marshal.AllocHGlobal(size);
 		for (int index = 0; index < size; index++)
 		{
-			container[index] = 0;
+			memory[index] = 0;
 		}
+		return memory;
+	}
+
+	/// <summary>
+	/// Gives the container at container a proxy in its word 0.
+	/// </summary>
+	internal static byte* Proxy(byte* container)
+	{
 		eval_d8 allocator = default(eval_d8);
 		*(eval_q**)container = Module1.ConstructProxy(Module1.AllocateProxy(&allocator, 1u), (eval_eh*)container);
 		return container;
 	}
 
-	/// <summary>
-	/// A char vector holding the given bytes.
-	/// </summary>
 	internal static eval_am* Chars(params byte[] bytes)
 	{
-		eval_am* chars = (eval_am*)Container(24);
+		eval_am* chars = (eval_am*)Proxy(Memory(24));
 		Module1.BuyChars(chars, (uint)bytes.Length);
 		byte zero = 0;
 		byte* first = *(byte**)((byte*)chars + 12);
 		*(byte**)((byte*)chars + 16) = Module1.FillChars(chars, first, (uint)bytes.Length, &zero);
-		Marshal.Copy(bytes, 0, (System.IntPtr)first, bytes.Length);
+		if (bytes.Length > 0)
+		{
+			Marshal.Copy(bytes, 0, (IntPtr)first, bytes.Length);
+		}
 		return chars;
 	}
 
-	/// <summary>
-	/// A text string holding value.
-	/// </summary>
+	internal static byte[] Read(eval_am* chars)
+	{
+		byte[] bytes = new byte[Module1.CharCount(chars)];
+		for (uint index = 0u; index < bytes.Length; index++)
+		{
+			bytes[index] = *Module1.CharAt(chars, index);
+		}
+		return bytes;
+	}
+
+	internal static eval_ck* Strings(params string[] values)
+	{
+		eval_ck* strings = (eval_ck*)Proxy(Memory(24));
+		Module1.BuyStrings(strings, (uint)values.Length);
+		foreach (string value in values)
+		{
+			*(eval_c8**)((byte*)strings + 16) = Module1.FillStrings(strings, *(eval_c8**)((byte*)strings + 16), 1u, Text(value));
+		}
+		return strings;
+	}
+
+	internal static string[] Read(eval_ck* strings)
+	{
+		string[] values = new string[Module1.StringCount(strings)];
+		for (int index = 0; index < values.Length; index++)
+		{
+			values[index] = Read((eval_c8*)(*(byte**)((byte*)strings + 12) + index * 28));
+		}
+		return values;
+	}
+
 	internal static eval_c8* Text(string value)
 	{
-		eval_c8* text = (eval_c8*)Marshal.AllocHGlobal(28);
+		eval_c8* text = (eval_c8*)Memory(28);
 		Module1.fm(text);
 		Module1.AssignManagedString(value, text);
 		return text;
@@ -45,6 +83,49 @@ internal static unsafe class Setup
 
 	internal static string Read(eval_c8* text)
 	{
-		return Marshal.PtrToStringAnsi((System.IntPtr)Module1.fn(text));
+		return Marshal.PtrToStringAnsi((IntPtr)Module1.fn(text));
+	}
+
+	/// <summary>
+	/// Zero-terminated ASCII bytes of value; they are never freed.
+	/// </summary>
+	internal static byte* Bytes(string value)
+	{
+		byte[] bytes = Encoding.ASCII.GetBytes(value + "\0");
+		byte* memory = Memory(bytes.Length);
+		Marshal.Copy(bytes, 0, (IntPtr)memory, bytes.Length);
+		return memory;
+	}
+
+	/// <summary>
+	/// An owner (100 bytes) whose map at 68 is set up and empty.
+	/// </summary>
+	internal static eval_b7* Owner()
+	{
+		byte* owner = Memory(100);
+		Module1.InitTree((eval_u*)Proxy(owner + 68));
+		return (eval_b7*)owner;
+	}
+
+	internal static eval_u* Map(eval_b7* owner)
+	{
+		return (eval_u*)((byte*)owner + 68);
+	}
+
+	/// <summary>
+	/// The map's keys and values in iteration order, "key=value" each.
+	/// </summary>
+	internal static string Entries(eval_u* map)
+	{
+		StringBuilder entries = new StringBuilder();
+		eval_u.eval_b iterator;
+		eval_u.eval_b end;
+		Module1.TreeEnd(map, &end);
+		for (Module1.TreeBegin(map, &iterator); Module1.TreeIteratorsDiffer((eval_u.eval_a*)&iterator, (eval_u.eval_a*)&end); Module1.IncrementTreeIterator((eval_u.eval_a*)&iterator))
+		{
+			eval_aa* pair = Module1.DereferenceTreeMutableIterator(&iterator);
+			entries.Append(Read(Module1.PairKey(pair)) + "=" + Read((eval_c8*)((byte*)pair + 28)) + " ");
+		}
+		return entries.ToString().TrimEnd();
 	}
 }
