@@ -2,16 +2,16 @@ using System;
 
 internal unsafe partial class Module1
 {
+	/// <summary>
+	/// A block of count elements through c. In the forms for larger elements that follow, a byte
+	/// size past 32 bits throws OutOfMemoryException.
+	/// </summary>
 	internal static byte* eval_a(uint count, byte* tag)
 	{
 		byte* result = (byte*)c(count);
 		return result;
 	}
 
-	/// <summary>
-	/// Each allocation below is count elements; a byte size past 32 bits throws
-	/// OutOfMemoryException.
-	/// </summary>
 	internal static eval_c8* eval_a(uint count, eval_c8* tag)
 	{
 		if (count > uint.MaxValue / 28u)

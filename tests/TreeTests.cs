@@ -52,10 +52,11 @@ public unsafe class TreeTests
 		{
 			Set(owner, key, "v" + key);
 		}
+		Set(owner, "07", "overwritten");
 		Assert.Equal(24u, Module1.TreeSize(map));
 		Assert.Equal(1, *Module1.NodeColor(*Module1.TreeRootSlot(map)));
 		BlackHeight(*Module1.TreeRootSlot(map));
-		string expected = string.Join(" ", keys.OrderBy(key => key, StringComparer.Ordinal).Select(key => key + "=v" + key));
+		string expected = string.Join(" ", keys.OrderBy(key => key, StringComparer.Ordinal).Select(key => key + "=" + (key == "07" ? "overwritten" : "v" + key)));
 		Assert.Equal(expected, Setup.Entries(map));
 		Assert.True(*Module1.TreeLeftmostSlot(map) == Module1.MinNode(*Module1.TreeRootSlot(map)));
 		Assert.True(*Module1.TreeRightmostSlot(map) == Module1.MaxNode(*Module1.TreeRootSlot(map)));
