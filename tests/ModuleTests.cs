@@ -14,12 +14,17 @@ public unsafe class ModuleTests
 {
 	private const string LastStageMessage = "The C++ module failed to load during registration for the unload events.\n";
 
-	/// <summary>
-	/// What the module's start left, read before any test here changes it.
-	/// </summary>
-	private static readonly object[] startState = { Module1.isModuleInitialized, Module1.eval_wf, Module1.exitStarted, Module1.eval_wc, Module1.lockCount, Module1.exitList != null, Module1.eval_wq != null };
+	private static readonly object[] startState;
 
 	private static readonly List<string> calls = new List<string>();
+
+	/// <summary>
+	/// Reads what the module's start left before the first test here is created.
+	/// </summary>
+	static ModuleTests()
+	{
+		startState = new object[] { Module1.isModuleInitialized, Module1.eval_wf, Module1.exitStarted, Module1.eval_wc, Module1.lockCount, Module1.exitList != null, Module1.eval_wq != null };
+	}
 
 	private static void First()
 	{
