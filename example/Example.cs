@@ -20,14 +20,14 @@ internal static unsafe class Example
 		{
 			container[index] = 0;
 		}
-		eval_d8 allocator = default(eval_d8);
-		*(eval_q**)container = Module1.ConstructProxy(Module1.AllocateProxy(&allocator, 1u), (eval_eh*)container);
+		ProxyAllocator allocator = default(ProxyAllocator);
+		*(ContainerProxy**)container = Module1.ConstructProxy(Module1.AllocateProxy(&allocator, 1u), (ContainerBase*)container);
 		return container;
 	}
 
-	private static eval_c8* Text(string value)
+	private static TextString* Text(string value)
 	{
-		eval_c8* text = Module1.fm((eval_c8*)Marshal.AllocHGlobal(28));
+		TextString* text = Module1.ConstructText((TextString*)Marshal.AllocHGlobal(28));
 		Module1.AssignManagedString(value, text);
 		return text;
 	}
@@ -43,7 +43,7 @@ internal static unsafe class Example
 		}
 
 		byte* charsMemory = stackalloc byte[24];
-		eval_am* chars = (eval_am*)Container(charsMemory, 24);
+		CharVector* chars = (CharVector*)Container(charsMemory, 24);
 		Module1.BuyChars(chars, 5u);
 		byte fill = (byte)'x';
 		*(byte**)(charsMemory + 16) = Module1.FillChars(chars, *(byte**)(charsMemory + 12), 5u, &fill);
@@ -58,24 +58,24 @@ internal static unsafe class Example
 		Module1.TidyChars(chars);
 
 		byte* owner = stackalloc byte[100];
-		eval_u* map = (eval_u*)Container(owner + 68, 32);
+		StringMapTree* map = (StringMapTree*)Container(owner + 68, 32);
 		Module1.InitTree(map);
-		Module1.SetEntry((eval_b7*)owner, Text("pear"), Text("green"));
-		Module1.SetEntry((eval_b7*)owner, Text("apple"), Text("red"));
-		Module1.SetEntry((eval_b7*)owner, Text("fig"), Text("purple"));
+		Module1.SetEntry((Owner*)owner, Text("pear"), Text("green"));
+		Module1.SetEntry((Owner*)owner, Text("apple"), Text("red"));
+		Module1.SetEntry((Owner*)owner, Text("fig"), Text("purple"));
 		Console.WriteLine("map of " + Module1.TreeSize(map) + " in key order:");
-		eval_u.eval_b iterator;
-		eval_u.eval_b end;
+		StringMapTree.Iterator iterator;
+		StringMapTree.Iterator end;
 		Module1.TreeEnd(map, &end);
-		for (Module1.TreeBegin(map, &iterator); Module1.TreeIteratorsDiffer((eval_u.eval_a*)&iterator, (eval_u.eval_a*)&end); Module1.IncrementTreeIterator((eval_u.eval_a*)&iterator))
+		for (Module1.TreeBegin(map, &iterator); Module1.TreeIteratorsDiffer((StringMapTree.ConstIterator*)&iterator, (StringMapTree.ConstIterator*)&end); Module1.IncrementTreeIterator((StringMapTree.ConstIterator*)&iterator))
 		{
-			eval_aa* pair = Module1.DereferenceTreeMutableIterator(&iterator);
-			Console.WriteLine("  " + Marshal.PtrToStringAnsi((IntPtr)Module1.fn(Module1.PairKey(pair))) + " = " + Marshal.PtrToStringAnsi((IntPtr)Module1.fn((eval_c8*)((byte*)pair + 28))));
+			StringPair* pair = Module1.DereferenceTreeMutableIterator(&iterator);
+			Console.WriteLine("  " + Marshal.PtrToStringAnsi((IntPtr)Module1.TextData(Module1.PairKey(pair))) + " = " + Marshal.PtrToStringAnsi((IntPtr)Module1.TextData((TextString*)((byte*)pair + 28))));
 		}
-		Module1.DestroyMap((eval_dx*)map);
+		Module1.DestroyMap((StringMap*)map);
 
 		Console.WriteLine("module lock object: " + (Module1.HasModuleLock() ? "present" : "none") + ", references " + Module1.lockCount);
 		Console.WriteLine("exit list: capacity " + Module1.exitListCapacity + ", entries " + (Module1.exitListCursor - Module1.exitList));
-		Console.WriteLine("quick exit list: capacity " + Module1.eval_wo + ", entries " + (Module1.eval_wr - Module1.eval_wq));
+		Console.WriteLine("quick exit list: capacity " + Module1.quickExitListCapacity + ", entries " + (Module1.quickExitListCursor - Module1.quickExitList));
 	}
 }

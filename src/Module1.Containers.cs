@@ -3,162 +3,162 @@ using System;
 internal unsafe partial class Module1
 {
 	/// <summary>
-	/// A block of count elements through c. In the forms for larger elements that follow, a byte
-	/// size past 32 bits throws OutOfMemoryException.
+	/// A block of count elements through AllocateMemory. In the forms for larger elements that
+	/// follow, a byte size past 32 bits throws OutOfMemoryException.
 	/// </summary>
-	internal static byte* eval_a(uint count, byte* tag)
+	internal static byte* Allocate(uint count, byte* tag)
 	{
-		byte* result = (byte*)c(count);
+		byte* result = (byte*)AllocateMemory(count);
 		return result;
 	}
 
-	internal static eval_c8* eval_a(uint count, eval_c8* tag)
+	internal static TextString* Allocate(uint count, TextString* tag)
 	{
 		if (count > uint.MaxValue / 28u)
 		{
 			throw new OutOfMemoryException();
 		}
-		eval_c8* result = (eval_c8*)c(count * 28u);
+		TextString* result = (TextString*)AllocateMemory(count * 28u);
 		return result;
 	}
 
-	internal static eval_q* eval_a(uint count, eval_q* tag)
+	internal static ContainerProxy* Allocate(uint count, ContainerProxy* tag)
 	{
 		if (count > uint.MaxValue / 4u)
 		{
 			throw new OutOfMemoryException();
 		}
-		eval_q* result = (eval_q*)c(count * 4u);
+		ContainerProxy* result = (ContainerProxy*)AllocateMemory(count * 4u);
 		return result;
 	}
 
-	internal static eval_di.eval_a* eval_a(uint count, eval_di.eval_a* tag)
+	internal static TreeNodeBase.Node* Allocate(uint count, TreeNodeBase.Node* tag)
 	{
 		if (count > uint.MaxValue / 72u)
 		{
 			throw new OutOfMemoryException();
 		}
-		eval_di.eval_a* result = (eval_di.eval_a*)c(count * 72u);
+		TreeNodeBase.Node* result = (TreeNodeBase.Node*)AllocateMemory(count * 72u);
 		return result;
 	}
 
-	internal static eval_be.eval_a* eval_a(uint count, eval_be.eval_a* tag)
+	internal static SetTreeBase.Node* Allocate(uint count, SetTreeBase.Node* tag)
 	{
 		if (count > uint.MaxValue / 44u)
 		{
 			throw new OutOfMemoryException();
 		}
-		eval_be.eval_a* result = (eval_be.eval_a*)c(count * 44u);
+		SetTreeBase.Node* result = (SetTreeBase.Node*)AllocateMemory(count * 44u);
 		return result;
 	}
 
-	internal static byte* eval_b(byte* first, byte* last, byte* dest)
+	internal static byte* Copy(byte* first, byte* last, byte* dest)
 	{
-		byte* result = CopyChars(first, last, dest, default(eval_b9), default(eval_ac), default(eval_bp));
+		byte* result = CopyChars(first, last, dest, default(IteratorCategoryTag), default(ScalarPointerTag), default(RangeTag));
 		return result;
 	}
 
-	internal static eval_c8* eval_b(eval_c8* first, eval_c8* last, eval_c8* dest)
+	internal static TextString* Copy(TextString* first, TextString* last, TextString* dest)
 	{
-		eval_c8* result = CopyStrings(first, last, dest, default(eval_fu), default(eval_g), default(eval_bp));
+		TextString* result = CopyStrings(first, last, dest, default(StringCategoryTag), default(NonscalarPointerTag), default(RangeTag));
 		return result;
 	}
 
-	internal static void eval_a(byte* first, byte* last, eval_de* allocator)
+	internal static void DestroyRange(byte* first, byte* last, CharAllocator* allocator)
 	{
-		DestroyCharRange(first, last, allocator, default(eval_ac));
+		DestroyCharRange(first, last, allocator, default(ScalarPointerTag));
 	}
 
-	internal static void eval_a(eval_c8* first, eval_c8* last, eval_ey* allocator)
+	internal static void DestroyRange(TextString* first, TextString* last, StringAllocator* allocator)
 	{
-		DestroyStringRange(first, last, allocator, default(eval_g));
+		DestroyStringRange(first, last, allocator, default(NonscalarPointerTag));
 	}
 
-	internal static void eval_a(byte* first, uint count, byte* value, eval_de* allocator)
+	internal static void UninitializedFill(byte* first, uint count, byte* value, CharAllocator* allocator)
 	{
-		FillCharRange(first, count, value, allocator, default(eval_ac), default(eval_bp));
+		FillCharRange(first, count, value, allocator, default(ScalarPointerTag), default(RangeTag));
 	}
 
 	/// <summary>
 	/// Constructs count copies of value in raw space from first on.
 	/// </summary>
-	internal static void eval_a(eval_c8* first, uint count, eval_c8* value, eval_ey* allocator)
+	internal static void UninitializedFill(TextString* first, uint count, TextString* value, StringAllocator* allocator)
 	{
 		while (0u < count)
 		{
 			ConstructString(allocator, first, value);
 			count = count - 1u;
-			first = (eval_c8*)((byte*)first + 28);
+			first = (TextString*)((byte*)first + 28);
 		}
 	}
 
-	internal static byte* eval_b(byte* first, byte* last, byte* dest, eval_de* allocator)
+	internal static byte* UninitializedCopy(byte* first, byte* last, byte* dest, CharAllocator* allocator)
 	{
-		byte* result = UninitializedCopyCharRange(first, last, dest, allocator, default(eval_ac), default(eval_bp));
+		byte* result = UninitializedCopyCharRange(first, last, dest, allocator, default(ScalarPointerTag), default(RangeTag));
 		return result;
 	}
 
-	internal static byte* eval_a(byte* first, byte* last, byte* dest, eval_de* allocator)
+	internal static byte* UninitializedMove(byte* first, byte* last, byte* dest, CharAllocator* allocator)
 	{
-		byte* result = UninitializedMoveCharRange(first, last, dest, allocator, default(eval_ac), default(eval_bp));
+		byte* result = UninitializedMoveCharRange(first, last, dest, allocator, default(ScalarPointerTag), default(RangeTag));
 		return result;
 	}
 
-	internal static byte* eval_a(eval_f6 first, eval_f6 last, byte* dest, eval_de* allocator)
+	internal static byte* UninitializedCopy(ConstCharIterator first, ConstCharIterator last, byte* dest, CharAllocator* allocator)
 	{
-		byte* result = eval_b(UncheckedCharIterator(&first), UncheckedCharIterator(&last), dest, allocator);
+		byte* result = UninitializedCopy(UncheckedCharIterator(&first), UncheckedCharIterator(&last), dest, allocator);
 		return result;
 	}
 
 	/// <summary>
 	/// Copy-constructs the strings of [first, last) in raw space from dest on and returns the end.
 	/// </summary>
-	internal static eval_c8* eval_b(eval_c8* first, eval_c8* last, eval_c8* dest, eval_ey* allocator)
+	internal static TextString* UninitializedCopy(TextString* first, TextString* last, TextString* dest, StringAllocator* allocator)
 	{
 		while (first != last)
 		{
 			ConstructString(allocator, dest, first);
-			dest = (eval_c8*)((byte*)dest + 28);
-			first = (eval_c8*)((byte*)first + 28);
+			dest = (TextString*)((byte*)dest + 28);
+			first = (TextString*)((byte*)first + 28);
 		}
-		eval_c8* result = dest;
+		TextString* result = dest;
 		return result;
 	}
 
-	internal static eval_c8* eval_a(eval_c8* first, eval_c8* last, eval_c8* dest, eval_ey* allocator)
+	internal static TextString* UninitializedMove(TextString* first, TextString* last, TextString* dest, StringAllocator* allocator)
 	{
-		eval_c8* result = eval_b(first, last, dest, allocator);
+		TextString* result = UninitializedCopy(first, last, dest, allocator);
 		return result;
 	}
 
-	internal static void eval_a(byte* first, uint count, byte* value)
+	internal static void Fill(byte* first, uint count, byte* value)
 	{
-		FillCharCount(first, count, value, default(eval_bp));
+		FillCharCount(first, count, value, default(RangeTag));
 	}
 
-	internal static void eval_a(eval_c8* target, eval_c8* value)
+	internal static void ConstructTextInPlace(TextString* target, TextString* value)
 	{
-		eval_d((eval_c8*)PlacementNew(28u, target), value);
+		ConstructTextCopy((TextString*)PlacementNew(28u, target), value);
 	}
 
-	internal static void eval_b(eval_am* self)
+	internal static void ClearChars(CharVector* self)
 	{
 		DestroyChars(self, *(byte**)((byte*)self + 12), *(byte**)((byte*)self + 16));
 		*(byte**)((byte*)self + 16) = *(byte**)((byte*)self + 12);
 	}
 
-	internal static void du(eval_ck* self)
+	internal static void ClearStrings(StringVector* self)
 	{
-		DestroyStrings(self, *(eval_c8**)((byte*)self + 12), *(eval_c8**)((byte*)self + 16));
-		*(eval_c8**)((byte*)self + 16) = *(eval_c8**)((byte*)self + 12);
+		DestroyStrings(self, *(TextString**)((byte*)self + 12), *(TextString**)((byte*)self + 16));
+		*(TextString**)((byte*)self + 16) = *(TextString**)((byte*)self + 12);
 	}
 
-	internal static void eval_bz()
+	internal static void CharsTooLong()
 	{
 		throw new InvalidOperationException("The char vector would be too long.");
 	}
 
-	internal static void eval_by()
+	internal static void StringsTooLong()
 	{
 		throw new InvalidOperationException("The string vector would be too long.");
 	}
@@ -166,40 +166,40 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The container that the iterator's proxy names.
 	/// </summary>
-	internal static eval_eh* eval_b(eval_a8* iterator)
+	internal static ContainerBase* IteratorContainer(IteratorBase* iterator)
 	{
-		eval_eh* result = GetProxyContainer(*(eval_q**)iterator);
+		ContainerBase* result = GetProxyContainer(*(ContainerProxy**)iterator);
 		return result;
 	}
 
-	internal static void eval_a(eval_q* left, eval_q* right)
+	internal static void SwapProxyContainers(ContainerProxy* left, ContainerProxy* right)
 	{
 		if (left != right)
 		{
-			eval_eh* saved = GetProxyContainer(left);
+			ContainerBase* saved = GetProxyContainer(left);
 			ConstructProxy(left, GetProxyContainer(right));
 			ConstructProxy(right, saved);
 		}
 	}
 
 	/// <summary>
-	/// Moves a text iterator by offset bytes. The new position must stay within the owning
-	/// string's text, end included, else eval_h. An owner word of -4 skips the checks, and an
-	/// unbound iterator (owner word 0) goes to eval_h.
+	/// Moves a text iterator by offset bytes. The new position must stay within the owning string's
+	/// text, end included, else InvalidParameter. An owner word of -4 skips the checks, and an
+	/// unbound iterator (owner word 0) goes to InvalidParameter.
 	/// </summary>
-	internal static void eval_a(eval_x* iterator, int offset)
+	internal static void AdvanceTextIterator(ConstTextIterator* iterator, int offset)
 	{
 		if (*(int*)iterator != -4)
 		{
 			if (*(int*)iterator == 0)
 			{
-				eval_h();
+				InvalidParameter();
 			}
-			eval_c8* owner = *(eval_c8**)iterator;
+			TextString* owner = *(TextString**)iterator;
 			byte* position = *(byte**)((byte*)iterator + 4) + offset;
-			if (position < fn(owner) || position > fn(owner) + fv(owner))
+			if (position < TextData(owner) || position > TextData(owner) + TextLength(owner))
 			{
-				eval_h();
+				InvalidParameter();
 			}
 		}
 		*(byte**)((byte*)iterator + 4) = *(byte**)((byte*)iterator + 4) + offset;
@@ -208,23 +208,23 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The last step of a container's destruction: the proxy held in word 0, if any, is released.
 	/// </summary>
-	internal static void eval_a(eval_ca* container)
+	internal static void DestroyTreeValueBase(TreeValueBase* container)
 	{
 		if (*(int*)container != 0)
 		{
-			eval_d8 allocator = default(eval_d8);
-			DeallocateProxy(&allocator, *(eval_q**)container, 1u);
+			ProxyAllocator allocator = default(ProxyAllocator);
+			DeallocateProxy(&allocator, *(ContainerProxy**)container, 1u);
 			*(int*)container = 0;
 		}
 	}
 
-	internal static void eval_a(eval_bg* container)
+	internal static void DestroySetValueBase(SetValueBase* container)
 	{
-		eval_a((eval_ca*)container);
+		DestroyTreeValueBase((TreeValueBase*)container);
 	}
 
-	internal static void eval_a(eval_b8* container)
+	internal static void DestroyVectorValueBase(VectorValueBase* container)
 	{
-		eval_a((eval_ca*)container);
+		DestroyTreeValueBase((TreeValueBase*)container);
 	}
 }

@@ -6,39 +6,41 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// uint.MaxValue in both means the thread is not inside the native entry.
 	/// </summary>
-	internal static uint eval_w6 = uint.MaxValue;
+	internal static uint nativeEntryState = uint.MaxValue;
 
-	internal static uint eval_w0 = uint.MaxValue;
+	internal static uint nativeEntryOwner = uint.MaxValue;
 
 	/// <summary>
-	/// eval_wc: per-process initialization done; eval_we: native initialization done; eval_wi:
-	/// native initialization done from the module's start.
+	/// processInitialized: per-process initialization done; nativeInitialized: native
+	/// initialization done; nativeInitializedAtStart: native initialization done from the module's
+	/// start.
 	/// </summary>
-	internal static bool eval_wc;
+	internal static bool processInitialized;
 
-	internal static bool eval_we;
+	internal static bool nativeInitialized;
 
-	internal static bool eval_wi;
+	internal static bool nativeInitializedAtStart;
 
-	internal static eval_cv eval_w3;
+	internal static NativeStartupState nativeStartupState;
 
 	/// <summary>
 	/// The count of users of the module.
 	/// </summary>
-	internal static int eval_wf;
+	internal static int userCount;
 
 	/// <summary>
-	/// The second exit list: a block of eval_wo function pointers, with its cursor eval_wr.
+	/// The second exit list: a block of quickExitListCapacity function pointers, with its cursor
+	/// quickExitListCursor.
 	/// </summary>
-	internal static delegate*<void>* eval_wq;
+	internal static delegate*<void>* quickExitList;
 
-	internal static delegate*<void>* eval_wr;
+	internal static delegate*<void>* quickExitListCursor;
 
-	internal static uint eval_wo;
+	internal static uint quickExitListCapacity;
 
-	internal static int eval_ua;
+	internal static int storedValue;
 
-	internal static int eval_vg;
+	internal static int initialValue;
 
 	/// <summary>
 	/// The start of the module: Initialize runs once, with a language support object that lives
@@ -46,7 +48,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	static Module1()
 	{
-		eval_e7 support;
+		LanguageSupport support;
 		ConstructLanguageSupport(&support);
 		try
 		{
@@ -62,7 +64,7 @@ internal unsafe partial class Module1
 	/// The module has per-process initialization: its exit list.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool eval_al()
+	internal static bool HasProcessInitialization()
 	{
 		return true;
 	}
@@ -71,7 +73,7 @@ internal unsafe partial class Module1
 	/// The module has no native initializers in this build.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool eval_ak()
+	internal static bool HasNativeInitializers()
 	{
 		return false;
 	}
@@ -79,7 +81,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The stages of Initialize after the user count is raised.
 	/// </summary>
-	internal static void eval_d(eval_e7* support)
+	internal static void InitializeStages(LanguageSupport* support)
 	{
 		InitializeDefaultDomain(support);
 		InitializeQuickExitList();
@@ -87,12 +89,12 @@ internal unsafe partial class Module1
 		RegisterUnload(support);
 	}
 
-	internal static void eval_ai()
+	internal static void InitializePerProcess()
 	{
 		if (ShouldRunNativeInitialization())
 		{
 			InitializeExitList();
-			eval_wc = true;
+			processInitialized = true;
 		}
 	}
 
@@ -100,26 +102,26 @@ internal unsafe partial class Module1
 	/// Calls the second exit list's entries, newest first, then frees its block and releases its
 	/// lock reference.
 	/// </summary>
-	internal static void eval_m()
+	internal static void RunQuickExitList()
 	{
-		if (eval_wq != null)
+		if (quickExitList != null)
 		{
-			while (eval_wr > eval_wq)
+			while (quickExitListCursor > quickExitList)
 			{
-				eval_wr = eval_wr - 1;
-				(*eval_wr)();
+				quickExitListCursor = quickExitListCursor - 1;
+				(*quickExitListCursor)();
 			}
-			Marshal.FreeHGlobal(new IntPtr(eval_wq));
-			eval_wq = null;
-			eval_wr = null;
+			Marshal.FreeHGlobal(new IntPtr(quickExitList));
+			quickExitList = null;
+			quickExitListCursor = null;
 			ReleaseModuleLockReference();
 		}
 	}
 
 	/// <summary>
-	/// The same as eval_m for exitList.
+	/// The same as RunQuickExitList for exitList.
 	/// </summary>
-	internal static void eval_p()
+	internal static void RunExitList()
 	{
 		if (exitList != null)
 		{
@@ -138,7 +140,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The last user of the module has gone.
 	/// </summary>
-	internal static void eval_z()
+	internal static void UninitializeForLastUser()
 	{
 		UninitializeNative(null);
 	}
@@ -146,7 +148,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The lock object that lockHandle holds, or null.
 	/// </summary>
-	internal static object eval_x()
+	internal static object GetModuleLockObject()
 	{
 		object result = null;
 		if (lockHandle != null)
@@ -156,12 +158,12 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static void eval_a(object lockObject)
+	internal static void SetModuleLockObject(object lockObject)
 	{
 		lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(lockObject)).ToPointer();
 	}
 
-	internal static void eval_w()
+	internal static void FreeModuleLockObject()
 	{
 		GCHandle.FromIntPtr(new IntPtr(lockHandle)).Free();
 		lockHandle = null;

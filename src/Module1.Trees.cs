@@ -3,9 +3,9 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A new map node with null links, black, not nil, its value not constructed.
 	/// </summary>
-	internal static eval_di.eval_a* eval_a(eval_u* tree)
+	internal static TreeNodeBase.Node* BuyNode(StringMapTree* tree)
 	{
-		eval_di.eval_a* result = AllocateNode((eval_z*)((byte*)tree + 12), 1u);
+		TreeNodeBase.Node* result = AllocateNode((NodeAllocator*)((byte*)tree + 12), 1u);
 		*NodeLeft(result) = null;
 		*NodeParent(result) = null;
 		*NodeRight(result) = null;
@@ -14,9 +14,9 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_be.eval_a* fr(eval_dz* tree)
+	internal static SetTreeBase.Node* BuyNode(StringSetTree* tree)
 	{
-		eval_be.eval_a* result = AllocateNode((eval_ab*)((byte*)tree + 12), 1u);
+		SetTreeBase.Node* result = AllocateNode((SetNodeAllocator*)((byte*)tree + 12), 1u);
 		*NodeLeft(result) = null;
 		*NodeParent(result) = null;
 		*NodeRight(result) = null;
@@ -30,18 +30,18 @@ internal unsafe partial class Module1
 	/// passed. The copy's leaves point at this tree's head. Returns the copy's top, or the head for
 	/// an empty subtree.
 	/// </summary>
-	internal static eval_di.eval_a* eval_a(eval_u* tree, eval_di.eval_a* root, eval_di.eval_a* parent)
+	internal static TreeNodeBase.Node* CopySubtree(StringMapTree* tree, TreeNodeBase.Node* root, TreeNodeBase.Node* parent)
 	{
-		eval_di.eval_a* result = *(eval_di.eval_a**)((byte*)tree + 24);
+		TreeNodeBase.Node* result = *(TreeNodeBase.Node**)((byte*)tree + 24);
 		if (*NodeIsNil(root) == 0)
 		{
-			result = eval_a(tree);
-			eval_a(PairKey(NodeValue(result)), PairKey(NodeValue(root)));
-			eval_a((eval_c8*)((byte*)result + 40), (eval_c8*)((byte*)root + 40));
+			result = BuyNode(tree);
+			ConstructTextInPlace(PairKey(NodeValue(result)), PairKey(NodeValue(root)));
+			ConstructTextInPlace((TextString*)((byte*)result + 40), (TextString*)((byte*)root + 40));
 			*NodeColor(result) = *NodeColor(root);
 			*NodeParent(result) = parent;
-			*NodeLeft(result) = eval_a(tree, *NodeLeft(root), result);
-			*NodeRight(result) = eval_a(tree, *NodeRight(root), result);
+			*NodeLeft(result) = CopySubtree(tree, *NodeLeft(root), result);
+			*NodeRight(result) = CopySubtree(tree, *NodeRight(root), result);
 		}
 		return result;
 	}
@@ -50,23 +50,23 @@ internal unsafe partial class Module1
 	/// The map's value for key. An absent key is inserted with an empty value, and the tree is
 	/// rebalanced as a red-black tree: a new node is red, and no red node may have a red parent.
 	/// </summary>
-	internal static eval_c8* eval_a(eval_dx* map, eval_c8* key)
+	internal static TextString* GetOrAddValue(StringMap* map, TextString* key)
 	{
-		eval_u* tree = (eval_u*)map;
-		eval_di.eval_a* head = *(eval_di.eval_a**)((byte*)tree + 24);
-		eval_di.eval_a* node = FindLowerBoundNode(tree, key);
-		if (node == head || KeyLess((eval_f0*)((byte*)tree + 8), key, NodeKey(node)))
+		StringMapTree* tree = (StringMapTree*)map;
+		TreeNodeBase.Node* head = *(TreeNodeBase.Node**)((byte*)tree + 24);
+		TreeNodeBase.Node* node = FindLowerBoundNode(tree, key);
+		if (node == head || KeyLess((KeyComparer*)((byte*)tree + 8), key, NodeKey(node)))
 		{
-			eval_di.eval_a* parent = head;
+			TreeNodeBase.Node* parent = head;
 			bool addLeft = true;
-			for (eval_di.eval_a* current = *TreeRootSlot(tree); *NodeIsNil(current) == 0; current = addLeft ? *NodeLeft(current) : *NodeRight(current))
+			for (TreeNodeBase.Node* current = *TreeRootSlot(tree); *NodeIsNil(current) == 0; current = addLeft ? *NodeLeft(current) : *NodeRight(current))
 			{
 				parent = current;
-				addLeft = KeyLess((eval_f0*)((byte*)tree + 8), key, NodeKey(current));
+				addLeft = KeyLess((KeyComparer*)((byte*)tree + 8), key, NodeKey(current));
 			}
-			node = eval_a(tree);
-			eval_a(PairKey(NodeValue(node)), key);
-			fm((eval_c8*)((byte*)node + 40));
+			node = BuyNode(tree);
+			ConstructTextInPlace(PairKey(NodeValue(node)), key);
+			ConstructText((TextString*)((byte*)node + 40));
 			*NodeLeft(node) = head;
 			*NodeRight(node) = head;
 			*NodeParent(node) = parent;
@@ -95,12 +95,12 @@ internal unsafe partial class Module1
 				}
 			}
 			// The head is black, so the loop stops at the root.
-			eval_di.eval_a* red = node;
+			TreeNodeBase.Node* red = node;
 			while (*NodeColor(*NodeParent(red)) == 0)
 			{
 				parent = *NodeParent(red);
-				eval_di.eval_a* grandparent = *NodeParent(parent);
-				eval_di.eval_a* uncle = parent == *NodeLeft(grandparent) ? *NodeRight(grandparent) : *NodeLeft(grandparent);
+				TreeNodeBase.Node* grandparent = *NodeParent(parent);
+				TreeNodeBase.Node* uncle = parent == *NodeLeft(grandparent) ? *NodeRight(grandparent) : *NodeLeft(grandparent);
 				if (*NodeColor(uncle) == 0)
 				{
 					*NodeColor(parent) = 1;
@@ -133,44 +133,44 @@ internal unsafe partial class Module1
 			}
 			*NodeColor(*TreeRootSlot(tree)) = 1;
 		}
-		eval_c8* result = (eval_c8*)((byte*)node + 40);
+		TextString* result = (TextString*)((byte*)node + 40);
 		return result;
 	}
 
 	/// <summary>
 	/// Assignment: unless other is the same tree, this one is cleared and other copied into it.
 	/// </summary>
-	internal static eval_u* eval_b(eval_u* tree, eval_u* other)
+	internal static StringMapTree* AssignTree(StringMapTree* tree, StringMapTree* other)
 	{
 		if (tree != other)
 		{
 			ClearTree(tree);
 			CopyTree(tree, other);
 		}
-		eval_u* result = tree;
+		StringMapTree* result = tree;
 		return result;
 	}
 
 	/// <summary>
 	/// Destructor: clears the tree, frees the head, then runs the base chain.
 	/// </summary>
-	internal static void eval_e(eval_u* tree)
+	internal static void DestroyTree(StringMapTree* tree)
 	{
 		ClearTree(tree);
-		DeallocateNode((eval_z*)((byte*)tree + 12), *(eval_di.eval_a**)((byte*)tree + 24), 1u);
-		DestroyTreeBase((eval_a5*)tree);
+		DeallocateNode((NodeAllocator*)((byte*)tree + 12), *(TreeNodeBase.Node**)((byte*)tree + 24), 1u);
+		DestroyTreeBase((TreeBase*)tree);
 	}
 
-	internal static void eval_e(eval_dz* tree)
+	internal static void DestroyTree(StringSetTree* tree)
 	{
 		ClearTree(tree);
-		DeallocateNode((eval_ab*)((byte*)tree + 12), *(eval_be.eval_a**)((byte*)tree + 24), 1u);
-		DestroySetTreeBase((eval_be*)tree);
+		DeallocateNode((SetNodeAllocator*)((byte*)tree + 12), *(SetTreeBase.Node**)((byte*)tree + 24), 1u);
+		DestroySetTreeBase((SetTreeBase*)tree);
 	}
 
-	internal static void eval_a(eval_aa* pair)
+	internal static void DestroyPair(StringPair* pair)
 	{
-		fu(PairKey(pair));
-		fu((eval_c8*)((byte*)pair + 28));
+		DestroyText(PairKey(pair));
+		DestroyText((TextString*)((byte*)pair + 28));
 	}
 }

@@ -16,22 +16,22 @@ internal unsafe partial class Module1
 	internal static int exitStarted;
 
 	[FixedAddressValueType]
-	internal static eval_as.eval_a nativeInitState;
+	internal static Initialization.State nativeInitState;
 
 	[FixedAddressValueType]
 	internal static bool isInitialized;
 
 	[FixedAddressValueType]
-	internal static eval_as.eval_a processInitState;
+	internal static Initialization.State processInitState;
 
 	[FixedAddressValueType]
 	internal static int isModuleInitialized;
 
 	[FixedAddressValueType]
-	internal static eval_as.eval_a domainInitState;
+	internal static Initialization.State domainInitState;
 
 	[FixedAddressValueType]
-	internal static eval_as.eval_a moduleInitState;
+	internal static Initialization.State moduleInitState;
 
 	[FixedAddressValueType]
 	internal static uint exitListCapacity;
@@ -62,14 +62,14 @@ internal unsafe partial class Module1
 	/// mismatch corrupts the stack instead of failing.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void* c(uint p0);
+	public static unsafe partial void* AllocateMemory(uint size);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void eval_a(void* p0, eval_ev* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void eval_i(void* p0);
+	public static unsafe partial void FreeMemory(void* block);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -88,24 +88,24 @@ internal unsafe partial class Module1
 	public static extern unsafe void eval_b(eval_cc* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial eval_c8* fm(eval_c8* p0);
+	public static unsafe partial TextString* ConstructText(TextString* text);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial eval_c8* eval_d(eval_c8* p0, eval_c8* p1);
+	public static unsafe partial TextString* ConstructTextCopy(TextString* text, TextString* other);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void fu(eval_c8* p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_d(eval_c8* p0, byte* p1);
+	public static unsafe partial void DestroyText(TextString* text);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void ez(eval_c8* p0);
+	public static extern unsafe TextString* eval_d(TextString* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void ez(TextString* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial byte* fn(eval_c8* p0);
+	public static unsafe partial byte* TextData(TextString* text);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -177,38 +177,38 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_c(eval_c8* p0, byte* p1);
+	public static extern unsafe TextString* eval_c(TextString* p0, byte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial eval_c8* eval_c(eval_c8* p0, eval_c8* p1);
+	public static unsafe partial TextString* AssignText(TextString* target, TextString* other);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial eval_c8* eval_b(eval_c8* p0, byte* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_b(eval_c8* p0, byte p1);
+	public static unsafe partial TextString* AssignText(TextString* target, byte* value);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* fd(eval_c8* p0, eval_c8* p1);
+	public static extern unsafe TextString* eval_b(TextString* p0, byte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, byte* p1);
-
-	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial uint fv(eval_c8* p0);
+	public static extern unsafe TextString* fd(TextString* p0, TextString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe byte* fg(eval_c8* p0);
+	public static extern unsafe TextString* eval_a(TextString* p0, byte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int eval_c(int p0);
+	public static unsafe partial uint TextLength(TextString* text);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe byte* fg(TextString* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void eval_h();
+	public static partial int FoldCase(int value);
+
+	[SuppressUnmanagedCodeSecurity]
+	public static partial void InvalidParameter();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -216,15 +216,15 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, eval_c8* p1, byte* p2);
+	public static extern unsafe TextString* eval_a(TextString* p0, TextString* p1, byte* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, byte* p1, eval_c8* p2);
+	public static extern unsafe TextString* eval_a(TextString* p0, byte* p1, TextString* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* em(eval_c8* p0, eval_c8* p1, eval_c8* p2);
+	public static extern unsafe TextString* em(TextString* p0, TextString* p1, TextString* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -232,45 +232,45 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, byte p1);
+	public static extern unsafe TextString* eval_a(TextString* p0, byte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_bs* eval_b(eval_c8* p0, eval_bs* p1);
+	public static extern unsafe TextIterator* eval_b(TextString* p0, TextIterator* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_bs* eval_a(eval_c8* p0, eval_bs* p1);
+	public static extern unsafe TextIterator* eval_a(TextString* p0, TextIterator* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe byte* eval_b(eval_c8* p0, uint p1);
+	public static extern unsafe byte* eval_b(TextString* p0, uint p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe partial bool fa(eval_c8* p0);
+	public static unsafe partial bool TextEmpty(TextString* text);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void ev(eval_c8* p0, eval_c8* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void eval_b(eval_bf* p0);
+	public static unsafe partial void CopyText(TextString* target, TextString* other);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void eval_a(eval_bf* p0);
+	public static extern unsafe void eval_b(SystemTime* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int eval_b(uint p0, uint p1, eval_bf* p2, byte* p3, byte* p4, int p5);
-
-	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial byte* eval_b(byte* p0, byte* p1);
+	public static extern unsafe void eval_a(SystemTime* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int eval_a(uint p0, uint p1, eval_bf* p2, byte* p3, byte* p4, int p5);
+	public static extern unsafe int eval_b(uint p0, uint p1, SystemTime* p2, byte* p3, byte* p4, int p5);
+
+	[SuppressUnmanagedCodeSecurity]
+	public static unsafe partial byte* FindSubstring(byte* text, byte* pattern);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int eval_a(uint p0, uint p1, SystemTime* p2, byte* p3, byte* p4, int p5);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -278,11 +278,11 @@ internal unsafe partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe partial bool ew(eval_c8* p0, eval_c8* p1);
+	public static unsafe partial bool TextLess(TextString* text, TextString* other);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, eval_c8* p1, byte p2);
+	public static extern unsafe TextString* eval_a(TextString* p0, TextString* p1, byte p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -291,10 +291,10 @@ internal unsafe partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool ga(eval_c8* p0, byte* p1);
+	public static extern unsafe bool ga(TextString* p0, byte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial int eval_a(void* p0, uint p1, void* p2, uint p3);
+	public static unsafe partial int CopyMemoryChecked(void* destination, uint destinationSize, void* source, uint count);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -302,32 +302,32 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe uint fh(eval_c8* p0);
+	public static extern unsafe uint fh(TextString* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe uint eval_b(eval_c8* p0, byte* p1, uint p2);
+	public static extern unsafe uint eval_b(TextString* p0, byte* p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, eval_c8* p1, uint p2, uint p3);
+	public static extern unsafe TextString* eval_a(TextString* p0, TextString* p1, uint p2, uint p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial long eval_a(long* p0);
+	public static unsafe partial long GetTime(long* time);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int eval_e(void* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void eval_d(eval_el* p0);
+	public static unsafe partial void DeleteCriticalSection(CriticalSection* section);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* eval_a(byte* p0, uint p1, byte* p2, byte* p3, uint p4);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void eval_c(eval_el* p0);
+	public static unsafe partial void EnterCriticalSection(CriticalSection* section);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -338,10 +338,10 @@ internal unsafe partial class Module1
 	public static extern unsafe byte* eval_d(byte* p0, byte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void eval_b(eval_el* p0);
+	public static unsafe partial void LeaveCriticalSection(CriticalSection* section);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void eval_a(eval_el* p0);
+	public static unsafe partial void InitializeCriticalSection(CriticalSection* section);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -365,27 +365,27 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, uint p1, uint p2, eval_c8* p3);
+	public static extern unsafe TextString* eval_a(TextString* p0, uint p1, uint p2, TextString* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, uint p1, uint p2, byte* p3);
+	public static extern unsafe TextString* eval_a(TextString* p0, uint p1, uint p2, byte* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_bv* eval_a(eval_bv* p0, eval_de* p1);
+	public static extern unsafe eval_bv* eval_a(eval_bv* p0, CharAllocator* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, uint p1, byte p2);
+	public static extern unsafe TextString* eval_a(TextString* p0, uint p1, byte p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void eval_a(eval_c8* p0, [MarshalAs(UnmanagedType.U1)] bool p1, uint p2);
+	public static extern unsafe void eval_a(TextString* p0, [MarshalAs(UnmanagedType.U1)] bool p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void eval_a(eval_c8* p0, uint p1);
+	public static extern unsafe void eval_a(TextString* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -393,24 +393,24 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int eval_b(eval_c8* p0, uint* p1, byte** p2, int p3);
+	public static extern unsafe int eval_b(TextString* p0, uint* p1, byte** p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int eval_a(eval_c8* p0, uint* p1, byte** p2, int p3);
+	public static extern unsafe int eval_a(TextString* p0, uint* p1, byte** p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool gb(eval_c8* p0, byte* p1);
+	public static extern unsafe bool gb(TextString* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool fl(eval_ba* p0);
+	public static extern unsafe bool fl(SizePair* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial int eval_a(eval_ba* p0, int p1, int p2);
+	public static unsafe partial int StoreSizes(SizePair* target, int first, int second);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -422,15 +422,15 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* ex(eval_c8* p0, eval_c8* p1);
+	public static extern unsafe TextString* ex(TextString* p0, TextString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, uint p1, uint p2, byte* p3, uint p4);
+	public static extern unsafe TextString* eval_a(TextString* p0, uint p1, uint p2, byte* p3, uint p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe uint eval_a(eval_c8* p0, eval_c8* p1, uint p2);
+	public static extern unsafe uint eval_a(TextString* p0, TextString* p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -442,7 +442,7 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_et* eval_a(eval_et* p0, eval_c8* p1, int p2, int p3);
+	public static extern unsafe eval_et* eval_a(eval_et* p0, TextString* p1, int p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -450,7 +450,7 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_dr* p0, eval_c8* p1);
+	public static extern unsafe TextString* eval_a(eval_dr* p0, TextString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -458,21 +458,21 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe eval_c8* eval_a(eval_c8* p0, uint p1, uint p2, uint p3, byte p4);
+	public static extern unsafe TextString* eval_a(TextString* p0, uint p1, uint p2, uint p3, byte p4);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial eval_x* eval_b(eval_c8* p0, eval_x* p1);
+	public static unsafe partial ConstTextIterator* TextBegin(TextString* text, ConstTextIterator* iterator);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial eval_x* eval_a(eval_c8* p0, eval_x* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe uint eval_a(eval_c8* p0, byte* p1, uint p2);
+	public static unsafe partial ConstTextIterator* TextEnd(TextString* text, ConstTextIterator* iterator);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int gd(eval_c8* p0, uint p1, uint p2, byte* p3);
+	public static extern unsafe uint eval_a(TextString* p0, byte* p1, uint p2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe int gd(TextString* p0, uint p1, uint p2, byte* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -511,14 +511,14 @@ internal unsafe partial class Module1
 	public static extern unsafe int eval_a(b0** p0, byte* p1, byte* p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial uint eval_a(uint p0, void* p1, uint p2, uint p3, byte* p4, uint p5, byte** p6);
+	public static unsafe partial uint FormatMessage(uint flags, void* source, uint messageId, uint languageId, byte* buffer, uint size, byte** arguments);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe byte* ek(byte* p0, byte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial int eval_a(aj* p0, long* p1);
+	public static unsafe partial int GetLocalTimeParts(TimeParts* target, long* time);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -537,7 +537,7 @@ internal unsafe partial class Module1
 	public static extern void a(uint p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void eval_a(string p0, Exception p1);
+	public static partial void ThrowLoadException(string message, Exception inner);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -548,14 +548,14 @@ internal unsafe partial class Module1
 	public static extern void eval_d();
 
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void eval_a(Exception p0, Exception p1);
+	public static partial void ThrowNestedLoadException(Exception failure, Exception cleanupFailure);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void eval_a(EventHandler p0);
+	public static partial void RegisterUnloadHandler(EventHandler handler);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void eval_c();
+	public static extern void TerminateNative();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -566,7 +566,7 @@ internal unsafe partial class Module1
 	public static extern void eval_b();
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe partial void* eval_b(void* p0);
+	public static unsafe partial void* EncodePointer(void* pointer);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -586,28 +586,28 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_de* ConstructCharAllocator(eval_de* allocator)
+	internal static CharAllocator* ConstructCharAllocator(CharAllocator* allocator)
 	{
 		return allocator;
 	}
 
 	[SpecialName]
-	internal static eval_de* AssignCharAllocator(eval_de* allocator, eval_de* other)
+	internal static CharAllocator* AssignCharAllocator(CharAllocator* allocator, CharAllocator* other)
 	{
 		return allocator;
 	}
 
 	/// <summary>
-	/// The count is ignored, and the whole block goes back through eval_i.
+	/// The count is ignored, and the whole block goes back through FreeMemory.
 	/// </summary>
-	internal static void DeallocateChars(eval_de* allocator, byte* pointer, uint count)
+	internal static void DeallocateChars(CharAllocator* allocator, byte* pointer, uint count)
 	{
-		eval_i((void*)pointer);
+		FreeMemory((void*)pointer);
 	}
 
-	internal static byte* AllocateChars(eval_de* allocator, uint count)
+	internal static byte* AllocateChars(CharAllocator* allocator, uint count)
 	{
-		byte* result = eval_a(count, (byte*)null);
+		byte* result = Allocate(count, (byte*)null);
 		return result;
 	}
 
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
 	/// Returns the larger of the limit and 1. Chars take one byte each, so the whole 32-bit range
 	/// is the limit.
 	/// </summary>
-	internal static uint CharAllocatorMaxSize(eval_de* allocator)
+	internal static uint CharAllocatorMaxSize(CharAllocator* allocator)
 	{
 		uint count = uint.MaxValue;
 		uint result;
@@ -630,14 +630,14 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static byte* GetItemText(eval_cr* item)
+	internal static byte* GetItemText(Item* item)
 	{
-		byte* result = fn((eval_c8*)((byte*)item + 12));
+		byte* result = TextData((TextString*)((byte*)item + 12));
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool SameTextContainer(eval_cz* left, eval_cz* right)
+	internal static bool SameTextContainer(TextIteratorBase* left, TextIteratorBase* right)
 	{
 		int same;
 		if (*(int*)left == *(int*)right)
@@ -653,7 +653,7 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool HasTextContainer(eval_cz* iterator)
+	internal static bool HasTextContainer(TextIteratorBase* iterator)
 	{
 		int has;
 		if (*(int*)iterator != 0)
@@ -670,17 +670,17 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Finds the first place where pattern occurs in text, comparing bytes after passing each
-	/// through eval_c. Returns a pointer into text, or null. Each failed attempt restarts one byte
-	/// later, so the cost grows with text length times pattern length.
+	/// through FoldCase. Returns a pointer into text, or null. Each failed attempt restarts one
+	/// byte later, so the cost grows with text length times pattern length.
 	/// </summary>
 	internal static byte* FindNoCase(byte* text, byte* pattern)
 	{
 		byte* start = text;
 		while (*start != 0)
 		{
-			// Skips ahead to the next byte whose eval_c value equals that of the pattern's first
+			// Skips ahead to the next byte whose FoldCase value equals that of the pattern's first
 			// byte.
-			while (*start != 0 && eval_c((int)(*start)) != eval_c((int)(*pattern)))
+			while (*start != 0 && FoldCase((int)(*start)) != FoldCase((int)(*pattern)))
 			{
 				start = start + 1;
 			}
@@ -693,7 +693,7 @@ internal unsafe partial class Module1
 			// The first byte has already matched, so the end-of-pattern test comes after the step.
 			// A text that ends mid-match stops this loop, because its zero terminator is compared
 			// like any other byte.
-			while (eval_c((int)(*textPos)) == eval_c((int)(*patternPos)))
+			while (FoldCase((int)(*textPos)) == FoldCase((int)(*patternPos)))
 			{
 				textPos = textPos + 1;
 				patternPos = patternPos + 1;
@@ -715,11 +715,11 @@ internal unsafe partial class Module1
 	/// apply, and only the positions at offset 4 are compared.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TextIteratorsEqual(eval_x* left, eval_x* right)
+	internal static bool TextIteratorsEqual(ConstTextIterator* left, ConstTextIterator* right)
 	{
-		if (*(int*)left != -4 && (!HasTextContainer((eval_cz*)left) || !SameTextContainer((eval_cz*)left, (eval_cz*)right)))
+		if (*(int*)left != -4 && (!HasTextContainer((TextIteratorBase*)left) || !SameTextContainer((TextIteratorBase*)left, (TextIteratorBase*)right)))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		int equal;
 		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
@@ -736,39 +736,39 @@ internal unsafe partial class Module1
 
 	internal static byte* FindText(byte* text, byte* pattern)
 	{
-		byte* result = eval_b(text, pattern);
+		byte* result = FindSubstring(text, pattern);
 		return result;
 	}
 
-	internal static eval_q* ConstructProxy(eval_q* proxy, eval_eh* container)
+	internal static ContainerProxy* ConstructProxy(ContainerProxy* proxy, ContainerBase* container)
 	{
-		*(eval_eh**)proxy = container;
+		*(ContainerBase**)proxy = container;
 		return proxy;
 	}
 
-	internal static eval_eh* GetProxyContainer(eval_q* proxy)
+	internal static ContainerBase* GetProxyContainer(ContainerProxy* proxy)
 	{
-		eval_eh* result = *(eval_eh**)proxy;
+		ContainerBase* result = *(ContainerBase**)proxy;
 		return result;
 	}
 
-	internal static eval_eh* ConstructContainerBase(eval_eh* container)
+	internal static ContainerBase* ConstructContainerBase(ContainerBase* container)
 	{
 		return container;
 	}
 
 	/// <summary>
 	/// Swaps the proxy pointers held in each container's first word, then passes the two proxies,
-	/// already swapped, to eval_a. The order matters because eval_a sees the proxies after the
-	/// exchange.
+	/// already swapped, to SwapProxyContainers. The order matters because SwapProxyContainers sees
+	/// the proxies after the exchange.
 	/// </summary>
-	internal static void SwapContainers(eval_eh* container, eval_eh* other)
+	internal static void SwapContainers(ContainerBase* container, ContainerBase* other)
 	{
-		SwapProxies((eval_q**)container, (eval_q**)other);
-		eval_a(*(eval_q**)container, *(eval_q**)other);
+		SwapProxies((ContainerProxy**)container, (ContainerProxy**)other);
+		SwapProxyContainers(*(ContainerProxy**)container, *(ContainerProxy**)other);
 	}
 
-	internal static void DestroyContainerBase(eval_eh* container)
+	internal static void DestroyContainerBase(ContainerBase* container)
 	{
 	}
 
@@ -776,7 +776,7 @@ internal unsafe partial class Module1
 	/// Layout shared by all checked iterators here: the first word names the owning container, with
 	/// zero meaning unbound, and the position follows at offset 4.
 	/// </summary>
-	internal static eval_a8* ConstructIteratorBase(eval_a8* iterator)
+	internal static IteratorBase* ConstructIteratorBase(IteratorBase* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;
@@ -787,13 +787,13 @@ internal unsafe partial class Module1
 	/// address. Iterators from one container therefore share that word, which SameIteratorContainer
 	/// compares.
 	/// </summary>
-	internal static void AdoptContainer(eval_a8* iterator, eval_eh* container)
+	internal static void AdoptContainer(IteratorBase* iterator, ContainerBase* container)
 	{
 		*(int*)iterator = *(int*)container;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool SameIteratorContainer(eval_a8* left, eval_a8* right)
+	internal static bool SameIteratorContainer(IteratorBase* left, IteratorBase* right)
 	{
 		int same;
 		if (*(int*)left == *(int*)right)
@@ -809,7 +809,7 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool HasIteratorContainer(eval_a8* iterator)
+	internal static bool HasIteratorContainer(IteratorBase* iterator)
 	{
 		int has;
 		if (*(int*)iterator != 0)
@@ -828,15 +828,15 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void DestroyMap(eval_dx* map)
+	internal static void DestroyMap(StringMap* map)
 	{
-		eval_e((eval_u*)map);
+		DestroyTree((StringMapTree*)map);
 	}
 
-	internal static eval_dx* AssignMap(eval_dx* map, eval_dx* other)
+	internal static StringMap* AssignMap(StringMap* map, StringMap* other)
 	{
-		eval_b((eval_u*)map, (eval_u*)other);
-		eval_dx* result = map;
+		AssignTree((StringMapTree*)map, (StringMapTree*)other);
+		StringMap* result = map;
 		return result;
 	}
 
@@ -858,24 +858,24 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static void DestroyRecord(eval_dv* record)
+	internal static void DestroyRecord(Record* record)
 	{
 	}
 
-	internal static ushort GetRecordNumber(eval_dv* record)
+	internal static ushort GetRecordNumber(Record* record)
 	{
 		ushort result = *(ushort*)((byte*)record + 144);
 		return result;
 	}
 
 	/// <summary>
-	/// True exactly when fa reports false for the text at offset 148.
+	/// True exactly when TextEmpty reports false for the text at offset 148.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool HasRecordName(eval_dv* record)
+	internal static bool HasRecordName(Record* record)
 	{
 		int has;
-		if (!fa((eval_c8*)((byte*)record + 148)))
+		if (!TextEmpty((TextString*)((byte*)record + 148)))
 		{
 			has = 1;
 		}
@@ -887,15 +887,15 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_c8* GetRecordFirstText(eval_dv* record)
+	internal static TextString* GetRecordFirstText(Record* record)
 	{
-		eval_c8* result = (eval_c8*)((byte*)record + 176);
+		TextString* result = (TextString*)((byte*)record + 176);
 		return result;
 	}
 
-	internal static eval_c8* GetRecordSecondText(eval_dv* record)
+	internal static TextString* GetRecordSecondText(Record* record)
 	{
-		eval_c8* result = (eval_c8*)((byte*)record + 204);
+		TextString* result = (TextString*)((byte*)record + 204);
 		return result;
 	}
 
@@ -903,7 +903,7 @@ internal unsafe partial class Module1
 	/// The addition runs in unchecked 32-bit arithmetic, so a total past int.MaxValue wraps to a
 	/// negative value instead of throwing.
 	/// </summary>
-	internal static void AddRecordTotal(eval_dv* record, uint amount)
+	internal static void AddRecordTotal(Record* record, uint amount)
 	{
 		*(int*)((byte*)record + 304) = *(int*)((byte*)record + 304) + (int)amount;
 	}
@@ -914,20 +914,20 @@ internal unsafe partial class Module1
 	/// capacity, the live part is overwritten and the rest built in raw space. Otherwise self is
 	/// freed and reallocated. Self-assignment does nothing.
 	/// </summary>
-	internal static eval_am* AssignChars(eval_am* self, eval_am* other)
+	internal static CharVector* AssignChars(CharVector* self, CharVector* other)
 	{
-		eval_am* result;
+		CharVector* result;
 		if (self != other)
 		{
 			if (CharCount(other) == 0u)
 			{
-				eval_b(self);
+				ClearChars(self);
 			}
 			else if (CharCount(other) <= CharCount(self))
 			{
-				// eval_b copies over live elements and returns the new last. Everything from there
+				// Copy copies over live elements and returns the new last. Everything from there
 				// to the old last is destroyed.
-				byte* newLast = eval_b(*(byte**)((byte*)other + 12), *(byte**)((byte*)other + 16), *(byte**)((byte*)self + 12));
+				byte* newLast = Copy(*(byte**)((byte*)other + 12), *(byte**)((byte*)other + 16), *(byte**)((byte*)self + 12));
 				DestroyChars(self, newLast, *(byte**)((byte*)self + 16));
 				*(byte**)((byte*)self + 16) = *(byte**)((byte*)self + 12) + (int)CharCount(other);
 			}
@@ -936,7 +936,7 @@ internal unsafe partial class Module1
 				// middle splits other at self's current count. The first part overwrites live
 				// elements, and the rest is built into unused capacity past last.
 				byte* middle = *(byte**)((byte*)other + 12) + (int)CharCount(self);
-				eval_b(*(byte**)((byte*)other + 12), middle, *(byte**)((byte*)self + 12));
+				Copy(*(byte**)((byte*)other + 12), middle, *(byte**)((byte*)self + 12));
 				*(byte**)((byte*)self + 16) = UninitializedCopyChars(self, middle, *(byte**)((byte*)other + 16), *(byte**)((byte*)self + 16));
 			}
 			else
@@ -946,7 +946,7 @@ internal unsafe partial class Module1
 				if (*(int*)((byte*)self + 12) != 0)
 				{
 					DestroyChars(self, *(byte**)((byte*)self + 12), *(byte**)((byte*)self + 16));
-					DeallocateChars((eval_de*)((byte*)self + 8), *(byte**)((byte*)self + 12), (uint)(*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)));
+					DeallocateChars((CharAllocator*)((byte*)self + 8), *(byte**)((byte*)self + 12), (uint)(*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)));
 				}
 				// BuyChars leaves the vector empty when it returns false, so last is set only
 				// after a successful buy.
@@ -960,17 +960,17 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_y* CharsBegin(eval_am* self, eval_y* iterator)
+	internal static CharIterator* CharsBegin(CharVector* self, CharIterator* iterator)
 	{
-		ConstructCharIterator(iterator, *(byte**)((byte*)self + 12), (eval_eh*)self);
-		eval_y* result = iterator;
+		ConstructCharIterator(iterator, *(byte**)((byte*)self + 12), (ContainerBase*)self);
+		CharIterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_y* CharsEnd(eval_am* self, eval_y* iterator)
+	internal static CharIterator* CharsEnd(CharVector* self, CharIterator* iterator)
 	{
-		ConstructCharIterator(iterator, *(byte**)((byte*)self + 16), (eval_eh*)self);
-		eval_y* result = iterator;
+		ConstructCharIterator(iterator, *(byte**)((byte*)self + 16), (ContainerBase*)self);
+		CharIterator* result = iterator;
 		return result;
 	}
 
@@ -978,14 +978,14 @@ internal unsafe partial class Module1
 	/// Char vector layout: allocator at 8, first at 12, last at 16, end of storage at 20. The count
 	/// is last minus first, in bytes.
 	/// </summary>
-	internal static uint CharCount(eval_am* self)
+	internal static uint CharCount(CharVector* self)
 	{
 		uint result = (uint)(*(int*)((byte*)self + 16) - *(int*)((byte*)self + 12));
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool CharsEmpty(eval_am* self)
+	internal static bool CharsEmpty(CharVector* self)
 	{
 		int empty;
 		if (CharCount(self) == 0u)
@@ -1004,21 +1004,21 @@ internal unsafe partial class Module1
 	/// An index equal to the count is rejected too, so with 5 chars index 4 is the last valid one.
 	/// The returned pointer is invalid after any reallocation.
 	/// </summary>
-	internal static byte* CharAt(eval_am* self, uint index)
+	internal static byte* CharAt(CharVector* self, uint index)
 	{
 		if (index >= CharCount(self))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		byte* result = *(byte**)((byte*)self + 12) + (int)index;
 		return result;
 	}
 
-	internal static byte* ConstCharAt(eval_am* self, uint index)
+	internal static byte* ConstCharAt(CharVector* self, uint index)
 	{
 		if (index >= CharCount(self))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		byte* result = *(byte**)((byte*)self + 12) + (int)index;
 		return result;
@@ -1028,7 +1028,7 @@ internal unsafe partial class Module1
 	/// Popping an empty vector does nothing. Otherwise the last byte is destroyed before last moves
 	/// back one.
 	/// </summary>
-	internal static void PopChar(eval_am* self)
+	internal static void PopChar(CharVector* self)
 	{
 		if (!CharsEmpty(self))
 		{
@@ -1037,50 +1037,50 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static eval_u.eval_a* TreeEndConst(eval_u* tree, eval_u.eval_a* iterator)
+	internal static StringMapTree.ConstIterator* TreeEndConst(StringMapTree* tree, StringMapTree.ConstIterator* iterator)
 	{
-		ConstructTreeConstIterator(iterator, *(eval_di.eval_a**)((byte*)tree + 24), tree);
-		eval_u.eval_a* result = iterator;
+		ConstructTreeConstIterator(iterator, *(TreeNodeBase.Node**)((byte*)tree + 24), tree);
+		StringMapTree.ConstIterator* result = iterator;
 		return result;
 	}
 
 	/// <summary>
-	/// Same four cases as AssignChars, using 28-byte strings, with du emptying self when other is
-	/// empty.
+	/// Same four cases as AssignChars, using 28-byte strings, with ClearStrings emptying self when
+	/// other is empty.
 	/// </summary>
-	internal static eval_ck* AssignStrings(eval_ck* self, eval_ck* other)
+	internal static StringVector* AssignStrings(StringVector* self, StringVector* other)
 	{
-		eval_ck* result;
+		StringVector* result;
 		if (self != other)
 		{
 			if (StringCount(other) == 0u)
 			{
-				du(self);
+				ClearStrings(self);
 			}
 			else if (StringCount(other) <= StringCount(self))
 			{
-				eval_c8* newLast = eval_b(*(eval_c8**)((byte*)other + 12), *(eval_c8**)((byte*)other + 16), *(eval_c8**)((byte*)self + 12));
-				DestroyStrings(self, newLast, *(eval_c8**)((byte*)self + 16));
-				*(eval_c8**)((byte*)self + 16) = (eval_c8*)((byte*)*(eval_c8**)((byte*)self + 12) + (int)StringCount(other) * 28);
+				TextString* newLast = Copy(*(TextString**)((byte*)other + 12), *(TextString**)((byte*)other + 16), *(TextString**)((byte*)self + 12));
+				DestroyStrings(self, newLast, *(TextString**)((byte*)self + 16));
+				*(TextString**)((byte*)self + 16) = (TextString*)((byte*)*(TextString**)((byte*)self + 12) + (int)StringCount(other) * 28);
 			}
 			else if (StringCount(other) <= StringCapacity(self))
 			{
-				eval_c8* middle = (eval_c8*)((byte*)*(eval_c8**)((byte*)other + 12) + (int)(StringCount(self) * 28u));
-				eval_b(*(eval_c8**)((byte*)other + 12), middle, *(eval_c8**)((byte*)self + 12));
-				*(eval_c8**)((byte*)self + 16) = UninitializedCopyStrings(self, middle, *(eval_c8**)((byte*)other + 16), *(eval_c8**)((byte*)self + 16));
+				TextString* middle = (TextString*)((byte*)*(TextString**)((byte*)other + 12) + (int)(StringCount(self) * 28u));
+				Copy(*(TextString**)((byte*)other + 12), middle, *(TextString**)((byte*)self + 12));
+				*(TextString**)((byte*)self + 16) = UninitializedCopyStrings(self, middle, *(TextString**)((byte*)other + 16), *(TextString**)((byte*)self + 16));
 			}
 			else
 			{
 				if (*(int*)((byte*)self + 12) != 0)
 				{
-					DestroyStrings(self, *(eval_c8**)((byte*)self + 12), *(eval_c8**)((byte*)self + 16));
+					DestroyStrings(self, *(TextString**)((byte*)self + 12), *(TextString**)((byte*)self + 16));
 					// Released capacity is passed in elements, that is, the byte span divided by
 					// 28.
-					DeallocateStrings((eval_ey*)((byte*)self + 8), *(eval_c8**)((byte*)self + 12), (uint)((*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)) / 28));
+					DeallocateStrings((StringAllocator*)((byte*)self + 8), *(TextString**)((byte*)self + 12), (uint)((*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)) / 28));
 				}
 				if (BuyStrings(self, StringCount(other)))
 				{
-					*(eval_c8**)((byte*)self + 16) = UninitializedCopyStrings(self, *(eval_c8**)((byte*)other + 12), *(eval_c8**)((byte*)other + 16), *(eval_c8**)((byte*)self + 12));
+					*(TextString**)((byte*)self + 16) = UninitializedCopyStrings(self, *(TextString**)((byte*)other + 12), *(TextString**)((byte*)other + 16), *(TextString**)((byte*)self + 12));
 				}
 			}
 		}
@@ -1090,45 +1090,45 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Builds an unbound iterator with container and position both zero. Any checked operation on
-	/// it goes to eval_h until it is reassigned.
+	/// it goes to InvalidParameter until it is reassigned.
 	/// </summary>
-	internal static eval_f6* ConstructEmptyConstCharIterator(eval_f6* iterator)
+	internal static ConstCharIterator* ConstructEmptyConstCharIterator(ConstCharIterator* iterator)
 	{
-		InitCharIteratorOuter((eval_c3*)iterator);
+		InitCharIteratorOuter((CharIteratorOuter*)iterator);
 		*(int*)((byte*)iterator + 4) = 0;
 		return iterator;
 	}
 
 	/// <summary>
 	/// Unbound iterators and the end position (a pointer not below the last pointer at offset 16)
-	/// both go to eval_h, so only positions before end can be read.
+	/// both go to InvalidParameter, so only positions before end can be read.
 	/// </summary>
-	internal static byte* DereferenceCharIterator(eval_f6* iterator)
+	internal static byte* DereferenceCharIterator(ConstCharIterator* iterator)
 	{
-		if (!HasIteratorContainer((eval_a8*)iterator))
+		if (!HasIteratorContainer((IteratorBase*)iterator))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)eval_b((eval_a8*)iterator) + 16)))
+		if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)IteratorContainer((IteratorBase*)iterator) + 16)))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		byte* result = *(byte**)((byte*)iterator + 4);
 		return result;
 	}
 
-	internal static eval_f6* IncrementCharIterator(eval_f6* iterator)
+	internal static ConstCharIterator* IncrementCharIterator(ConstCharIterator* iterator)
 	{
-		if (!HasIteratorContainer((eval_a8*)iterator))
+		if (!HasIteratorContainer((IteratorBase*)iterator))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)eval_b((eval_a8*)iterator) + 16)))
+		if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)IteratorContainer((IteratorBase*)iterator) + 16)))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		*(int*)((byte*)iterator + 4) = *(int*)((byte*)iterator + 4) + 1;
-		eval_f6* result = iterator;
+		ConstCharIterator* result = iterator;
 		return result;
 	}
 
@@ -1136,18 +1136,18 @@ internal unsafe partial class Module1
 	/// Only iterators from the same container may be subtracted. The result is left minus right in
 	/// bytes, which for chars equals elements.
 	/// </summary>
-	internal static int CharIteratorDistance(eval_f6* left, eval_f6* right)
+	internal static int CharIteratorDistance(ConstCharIterator* left, ConstCharIterator* right)
 	{
-		if (!HasIteratorContainer((eval_a8*)left) || !SameIteratorContainer((eval_a8*)left, (eval_a8*)right))
+		if (!HasIteratorContainer((IteratorBase*)left) || !SameIteratorContainer((IteratorBase*)left, (IteratorBase*)right))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		int result = *(int*)((byte*)left + 4) - *(int*)((byte*)right + 4);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool CharIteratorsDiffer(eval_f6* left, eval_f6* right)
+	internal static bool CharIteratorsDiffer(ConstCharIterator* left, ConstCharIterator* right)
 	{
 		int differ;
 		if (!CharIteratorsEqual(left, right))
@@ -1162,21 +1162,21 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_u.eval_a* ConstructEmptyTreeIterator(eval_u.eval_a* iterator)
+	internal static StringMapTree.ConstIterator* ConstructEmptyTreeIterator(StringMapTree.ConstIterator* iterator)
 	{
-		InitTreeIteratorOuter((eval_e9*)iterator);
+		InitTreeIteratorOuter((TreeIteratorOuter*)iterator);
 		*(int*)((byte*)iterator + 4) = 0;
 		return iterator;
 	}
 
-	internal static eval_aa* TreeIteratorArrow(eval_u.eval_a* iterator)
+	internal static StringPair* TreeIteratorArrow(StringMapTree.ConstIterator* iterator)
 	{
-		eval_aa* result = DereferenceTreeIterator(iterator);
+		StringPair* result = DereferenceTreeIterator(iterator);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TreeIteratorsDiffer(eval_u.eval_a* left, eval_u.eval_a* right)
+	internal static bool TreeIteratorsDiffer(StringMapTree.ConstIterator* left, StringMapTree.ConstIterator* right)
 	{
 		int differ;
 		if (!TreeIteratorsEqual(left, right))
@@ -1191,64 +1191,64 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static void DestroyTable(eval_m* table)
+	internal static void DestroyTable(Table* table)
 	{
-		eval_a((eval_b8*)table);
+		DestroyVectorValueBase((VectorValueBase*)table);
 	}
 
-	internal static void DestroyMapHolder(eval_bw* holder)
+	internal static void DestroyMapHolder(MapHolder* holder)
 	{
-		DestroyTreeBase((eval_a5*)holder);
+		DestroyTreeBase((TreeBase*)holder);
 	}
 
-	internal static void DestroySetHolder(eval_ex* holder)
+	internal static void DestroySetHolder(SetHolder* holder)
 	{
-		eval_a((eval_bg*)holder);
+		DestroySetValueBase((SetValueBase*)holder);
 	}
 
-	internal static eval_c3* InitCharIteratorOuter(eval_c3* iterator)
+	internal static CharIteratorOuter* InitCharIteratorOuter(CharIteratorOuter* iterator)
 	{
-		InitCharIteratorInner((eval_ct*)iterator);
+		InitCharIteratorInner((CharIteratorInner*)iterator);
 		return iterator;
 	}
 
-	internal static eval_e9* InitTreeIteratorOuter(eval_e9* iterator)
+	internal static TreeIteratorOuter* InitTreeIteratorOuter(TreeIteratorOuter* iterator)
 	{
-		InitTreeIteratorInner((eval_j*)iterator);
+		InitTreeIteratorInner((TreeIteratorInner*)iterator);
 		return iterator;
 	}
 
-	internal static void DestroyTreeBase(eval_a5* tree)
+	internal static void DestroyTreeBase(TreeBase* tree)
 	{
-		DestroyTreeNodeBase((eval_di*)tree);
+		DestroyTreeNodeBase((TreeNodeBase*)tree);
 	}
 
-	internal static eval_ct* InitCharIteratorInner(eval_ct* iterator)
+	internal static CharIteratorInner* InitCharIteratorInner(CharIteratorInner* iterator)
 	{
-		ConstructIteratorBase((eval_a8*)iterator);
+		ConstructIteratorBase((IteratorBase*)iterator);
 		return iterator;
 	}
 
-	internal static eval_j* InitTreeIteratorInner(eval_j* iterator)
+	internal static TreeIteratorInner* InitTreeIteratorInner(TreeIteratorInner* iterator)
 	{
-		ConstructIteratorBase((eval_a8*)iterator);
+		ConstructIteratorBase((IteratorBase*)iterator);
 		return iterator;
 	}
 
-	internal static void DestroyTreeNodeBase(eval_di* tree)
+	internal static void DestroyTreeNodeBase(TreeNodeBase* tree)
 	{
-		DestroyTreeAllocBase((eval_eg*)tree);
+		DestroyTreeAllocBase((TreeAllocBase*)tree);
 	}
 
-	internal static void DestroyTreeAllocBase(eval_eg* tree)
+	internal static void DestroyTreeAllocBase(TreeAllocBase* tree)
 	{
-		eval_a((eval_ca*)tree);
+		DestroyTreeValueBase((TreeValueBase*)tree);
 	}
 
 	/// <summary>
 	/// A null first pointer means no storage, so capacity is 0 whatever the other two words hold.
 	/// </summary>
-	internal static uint CharCapacity(eval_am* self)
+	internal static uint CharCapacity(CharVector* self)
 	{
 		int capacity;
 		if (*(int*)((byte*)self + 12) == 0)
@@ -1263,27 +1263,27 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_f6* CharsConstBegin(eval_am* self, eval_f6* iterator)
+	internal static ConstCharIterator* CharsConstBegin(CharVector* self, ConstCharIterator* iterator)
 	{
-		ConstructConstCharIterator(iterator, *(byte**)((byte*)self + 12), (eval_eh*)self);
-		eval_f6* result = iterator;
+		ConstructConstCharIterator(iterator, *(byte**)((byte*)self + 12), (ContainerBase*)self);
+		ConstCharIterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_f6* CharsConstEnd(eval_am* self, eval_f6* iterator)
+	internal static ConstCharIterator* CharsConstEnd(CharVector* self, ConstCharIterator* iterator)
 	{
-		ConstructConstCharIterator(iterator, *(byte**)((byte*)self + 16), (eval_eh*)self);
-		eval_f6* result = iterator;
+		ConstructConstCharIterator(iterator, *(byte**)((byte*)self + 16), (ContainerBase*)self);
+		ConstCharIterator* result = iterator;
 		return result;
 	}
 
 	/// <summary>
 	/// All three pointers are zeroed first, so the vector reads as empty whenever nothing is
 	/// allocated. A capacity of 0 returns false without allocating. A capacity above MaxCharCount
-	/// calls eval_bz instead of allocating.
+	/// calls CharsTooLong instead of allocating.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool BuyChars(eval_am* self, uint capacity)
+	internal static bool BuyChars(CharVector* self, uint capacity)
 	{
 		*(int*)((byte*)self + 12) = 0;
 		*(int*)((byte*)self + 16) = 0;
@@ -1297,11 +1297,11 @@ internal unsafe partial class Module1
 		{
 			if (MaxCharCount(self) < capacity)
 			{
-				eval_bz();
+				CharsTooLong();
 			}
 			else
 			{
-				*(byte**)((byte*)self + 12) = AllocateChars((eval_de*)((byte*)self + 8), capacity);
+				*(byte**)((byte*)self + 12) = AllocateChars((CharAllocator*)((byte*)self + 8), capacity);
 				*(byte**)((byte*)self + 16) = *(byte**)((byte*)self + 12);
 				*(byte**)((byte*)self + 20) = *(byte**)((byte*)self + 12) + (int)capacity;
 			}
@@ -1310,21 +1310,21 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static void DestroyChars(eval_am* self, byte* first, byte* last)
+	internal static void DestroyChars(CharVector* self, byte* first, byte* last)
 	{
-		eval_a(first, last, (eval_de*)((byte*)self + 8));
+		DestroyRange(first, last, (CharAllocator*)((byte*)self + 8));
 	}
 
 	/// <summary>
 	/// Destroys and frees storage if there is any, then zeroes all three pointers. Because of the
 	/// zeroing, a second call finds no storage and only zeroes again.
 	/// </summary>
-	internal static void TidyChars(eval_am* self)
+	internal static void TidyChars(CharVector* self)
 	{
 		if (*(int*)((byte*)self + 12) != 0)
 		{
 			DestroyChars(self, *(byte**)((byte*)self + 12), *(byte**)((byte*)self + 16));
-			DeallocateChars((eval_de*)((byte*)self + 8), *(byte**)((byte*)self + 12), (uint)(*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)));
+			DeallocateChars((CharAllocator*)((byte*)self + 8), *(byte**)((byte*)self + 12), (uint)(*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)));
 		}
 		*(int*)((byte*)self + 12) = 0;
 		*(int*)((byte*)self + 16) = 0;
@@ -1334,16 +1334,16 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Returns first + count, the position just after the filled span.
 	/// </summary>
-	internal static byte* FillChars(eval_am* self, byte* first, uint count, byte* value)
+	internal static byte* FillChars(CharVector* self, byte* first, uint count, byte* value)
 	{
-		eval_a(first, count, value, (eval_de*)((byte*)self + 8));
+		UninitializedFill(first, count, value, (CharAllocator*)((byte*)self + 8));
 		byte* result = first + (int)count;
 		return result;
 	}
 
-	internal static eval_c8* NodeKey(eval_di.eval_a* node)
+	internal static TextString* NodeKey(TreeNodeBase.Node* node)
 	{
-		eval_c8* result = PairKey(NodeValue(node));
+		TextString* result = PairKey(NodeValue(node));
 		return result;
 	}
 
@@ -1351,42 +1351,42 @@ internal unsafe partial class Module1
 	/// begin is the leftmost node, taken from the head's left slot. For an empty tree that slot is
 	/// the head, so begin equals end.
 	/// </summary>
-	internal static eval_u.eval_b* TreeBegin(eval_u* tree, eval_u.eval_b* iterator)
+	internal static StringMapTree.Iterator* TreeBegin(StringMapTree* tree, StringMapTree.Iterator* iterator)
 	{
 		ConstructTreeMutableIterator(iterator, *TreeLeftmostSlot(tree), tree);
-		eval_u.eval_b* result = iterator;
+		StringMapTree.Iterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_u.eval_b* TreeEnd(eval_u* tree, eval_u.eval_b* iterator)
+	internal static StringMapTree.Iterator* TreeEnd(StringMapTree* tree, StringMapTree.Iterator* iterator)
 	{
-		ConstructTreeMutableIterator(iterator, *(eval_di.eval_a**)((byte*)tree + 24), tree);
-		eval_u.eval_b* result = iterator;
+		ConstructTreeMutableIterator(iterator, *(TreeNodeBase.Node**)((byte*)tree + 24), tree);
+		StringMapTree.Iterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_u.eval_b* TreeLowerBound(eval_u* tree, eval_u.eval_b* iterator, eval_c8* key)
+	internal static StringMapTree.Iterator* TreeLowerBound(StringMapTree* tree, StringMapTree.Iterator* iterator, TextString* key)
 	{
 		ConstructTreeMutableIterator(iterator, FindLowerBoundNode(tree, key), tree);
-		eval_u.eval_b* result = iterator;
+		StringMapTree.Iterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_u.eval_a* TreeLowerBound(eval_u* tree, eval_u.eval_a* iterator, eval_c8* key)
+	internal static StringMapTree.ConstIterator* TreeLowerBound(StringMapTree* tree, StringMapTree.ConstIterator* iterator, TextString* key)
 	{
 		ConstructTreeConstIterator(iterator, FindLowerBoundNode(tree, key), tree);
-		eval_u.eval_a* result = iterator;
+		StringMapTree.ConstIterator* result = iterator;
 		return result;
 	}
 
 	/// <summary>
-	/// Copies the other tree's nodes beneath this tree's head through eval_a, then takes the count
-	/// from other. Leftmost and rightmost are recomputed from the new root, because other's
+	/// Copies the other tree's nodes beneath this tree's head through CopySubtree, then takes the
+	/// count from other. Leftmost and rightmost are recomputed from the new root, because other's
 	/// pointers refer to other's nodes. An empty copy points both at the head.
 	/// </summary>
-	internal static void CopyTree(eval_u* tree, eval_u* other)
+	internal static void CopyTree(StringMapTree* tree, StringMapTree* other)
 	{
-		*TreeRootSlot(tree) = eval_a(tree, *TreeRootSlot(other), *(eval_di.eval_a**)((byte*)tree + 24));
+		*TreeRootSlot(tree) = CopySubtree(tree, *TreeRootSlot(other), *(TreeNodeBase.Node**)((byte*)tree + 24));
 		*(int*)((byte*)tree + 28) = (int)TreeSize(other);
 		if (*NodeIsNil(*TreeRootSlot(tree)) == 0)
 		{
@@ -1395,44 +1395,44 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			*TreeLeftmostSlot(tree) = *(eval_di.eval_a**)((byte*)tree + 24);
-			*TreeRightmostSlot(tree) = *(eval_di.eval_a**)((byte*)tree + 24);
+			*TreeLeftmostSlot(tree) = *(TreeNodeBase.Node**)((byte*)tree + 24);
+			*TreeRightmostSlot(tree) = *(TreeNodeBase.Node**)((byte*)tree + 24);
 		}
 	}
 
-	internal static eval_du* ConstructNodeAllocatorBase(eval_du* allocator)
+	internal static NodeAllocatorBase* ConstructNodeAllocatorBase(NodeAllocatorBase* allocator)
 	{
 		return allocator;
 	}
 
 	/// <summary>
-	/// The comparer argument is not used; ordering comes entirely from ew on the two key strings.
-	/// Lookups and inserts must therefore agree on ew.
+	/// The comparer argument is not used; ordering comes entirely from TextLess on the two key
+	/// strings. Lookups and inserts must therefore agree on TextLess.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool KeyLess(eval_f0* comparer, eval_c8* left, eval_c8* right)
+	internal static bool KeyLess(KeyComparer* comparer, TextString* left, TextString* right)
 	{
-		bool result = ew(left, right);
+		bool result = TextLess(left, right);
 		return result;
 	}
 
-	internal static eval_ey* ConstructStringAllocator(eval_ey* allocator)
+	internal static StringAllocator* ConstructStringAllocator(StringAllocator* allocator)
 	{
 		return allocator;
 	}
 
 	[SpecialName]
-	internal static eval_ey* AssignStringAllocator(eval_ey* allocator, eval_ey* other)
+	internal static StringAllocator* AssignStringAllocator(StringAllocator* allocator, StringAllocator* other)
 	{
 		return allocator;
 	}
 
-	internal static void DeallocateStrings(eval_ey* allocator, eval_c8* pointer, uint count)
+	internal static void DeallocateStrings(StringAllocator* allocator, TextString* pointer, uint count)
 	{
-		eval_i((void*)pointer);
+		FreeMemory((void*)pointer);
 	}
 
-	internal static uint StringCapacity(eval_ck* self)
+	internal static uint StringCapacity(StringVector* self)
 	{
 		int capacity;
 		if (*(int*)((byte*)self + 12) == 0)
@@ -1447,10 +1447,10 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_ay* StringsEnd(eval_ck* self, eval_ay* iterator)
+	internal static StringListIterator* StringsEnd(StringVector* self, StringListIterator* iterator)
 	{
-		ConstructStringListIterator(iterator, *(eval_c8**)((byte*)self + 16), (eval_eh*)self);
-		eval_ay* result = iterator;
+		ConstructStringListIterator(iterator, *(TextString**)((byte*)self + 16), (ContainerBase*)self);
+		StringListIterator* result = iterator;
 		return result;
 	}
 
@@ -1458,7 +1458,7 @@ internal unsafe partial class Module1
 	/// The string vector shares the char layout but holds 28-byte elements, so counts and
 	/// capacities divide the byte span by 28. A 140-byte span holds 5 strings.
 	/// </summary>
-	internal static uint StringCount(eval_ck* self)
+	internal static uint StringCount(StringVector* self)
 	{
 		uint result = (uint)((*(int*)((byte*)self + 16) - *(int*)((byte*)self + 12)) / 28);
 		return result;
@@ -1468,7 +1468,7 @@ internal unsafe partial class Module1
 	/// Same as BuyChars for 28-byte strings. End of storage is first plus capacity times 28.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool BuyStrings(eval_ck* self, uint capacity)
+	internal static bool BuyStrings(StringVector* self, uint capacity)
 	{
 		*(int*)((byte*)self + 12) = 0;
 		*(int*)((byte*)self + 16) = 0;
@@ -1482,73 +1482,73 @@ internal unsafe partial class Module1
 		{
 			if (MaxStringCount(self) < capacity)
 			{
-				eval_by();
+				StringsTooLong();
 			}
 			else
 			{
-				*(eval_c8**)((byte*)self + 12) = AllocateStrings((eval_ey*)((byte*)self + 8), capacity);
-				*(eval_c8**)((byte*)self + 16) = *(eval_c8**)((byte*)self + 12);
-				*(eval_c8**)((byte*)self + 20) = (eval_c8*)((byte*)*(eval_c8**)((byte*)self + 12) + (int)capacity * 28);
+				*(TextString**)((byte*)self + 12) = AllocateStrings((StringAllocator*)((byte*)self + 8), capacity);
+				*(TextString**)((byte*)self + 16) = *(TextString**)((byte*)self + 12);
+				*(TextString**)((byte*)self + 20) = (TextString*)((byte*)*(TextString**)((byte*)self + 12) + (int)capacity * 28);
 			}
 			result = true;
 		}
 		return result;
 	}
 
-	internal static void DestroyStrings(eval_ck* self, eval_c8* first, eval_c8* last)
+	internal static void DestroyStrings(StringVector* self, TextString* first, TextString* last)
 	{
-		eval_a(first, last, (eval_ey*)((byte*)self + 8));
+		DestroyRange(first, last, (StringAllocator*)((byte*)self + 8));
 	}
 
-	internal static void TidyStrings(eval_ck* self)
+	internal static void TidyStrings(StringVector* self)
 	{
 		if (*(int*)((byte*)self + 12) != 0)
 		{
-			DestroyStrings(self, *(eval_c8**)((byte*)self + 12), *(eval_c8**)((byte*)self + 16));
-			DeallocateStrings((eval_ey*)((byte*)self + 8), *(eval_c8**)((byte*)self + 12), (uint)((*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)) / 28));
+			DestroyStrings(self, *(TextString**)((byte*)self + 12), *(TextString**)((byte*)self + 16));
+			DeallocateStrings((StringAllocator*)((byte*)self + 8), *(TextString**)((byte*)self + 12), (uint)((*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)) / 28));
 		}
 		*(int*)((byte*)self + 12) = 0;
 		*(int*)((byte*)self + 16) = 0;
 		*(int*)((byte*)self + 20) = 0;
 	}
 
-	internal static eval_c8* FillStrings(eval_ck* self, eval_c8* first, uint count, eval_c8* value)
+	internal static TextString* FillStrings(StringVector* self, TextString* first, uint count, TextString* value)
 	{
-		eval_a(first, count, value, (eval_ey*)((byte*)self + 8));
-		eval_c8* result = (eval_c8*)((byte*)first + (int)(count * 28u));
+		UninitializedFill(first, count, value, (StringAllocator*)((byte*)self + 8));
+		TextString* result = (TextString*)((byte*)first + (int)(count * 28u));
 		return result;
 	}
 
 	/// <summary>
 	/// The new position must stay within [first, last], inclusive, checked as unsigned 32-bit
 	/// addresses before the iterator moves. Example: with 5 bytes, advancing 5 from first reaches
-	/// end and is allowed, while advancing 6 calls eval_h.
+	/// end and is allowed, while advancing 6 calls InvalidParameter.
 	/// </summary>
-	internal static eval_f6* AdvanceCharIterator(eval_f6* iterator, int offset)
+	internal static ConstCharIterator* AdvanceCharIterator(ConstCharIterator* iterator, int offset)
 	{
-		if (!HasIteratorContainer((eval_a8*)iterator))
+		if (!HasIteratorContainer((IteratorBase*)iterator))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		if ((uint)(*(int*)((byte*)iterator + 4) + offset) > (uint)(*(int*)((byte*)eval_b((eval_a8*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + offset) < (uint)(*(int*)((byte*)eval_b((eval_a8*)iterator) + 12)))
+		if ((uint)(*(int*)((byte*)iterator + 4) + offset) > (uint)(*(int*)((byte*)IteratorContainer((IteratorBase*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + offset) < (uint)(*(int*)((byte*)IteratorContainer((IteratorBase*)iterator) + 12)))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		*(int*)((byte*)iterator + 4) = *(int*)((byte*)iterator + 4) + offset;
-		eval_f6* result = iterator;
+		ConstCharIterator* result = iterator;
 		return result;
 	}
 
 	/// <summary>
-	/// Iterators from different containers, or an unbound left one, go to eval_h instead of
-	/// comparing unequal.
+	/// Iterators from different containers, or an unbound left one, go to InvalidParameter instead
+	/// of comparing unequal.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool CharIteratorsEqual(eval_f6* left, eval_f6* right)
+	internal static bool CharIteratorsEqual(ConstCharIterator* left, ConstCharIterator* right)
 	{
-		if (!HasIteratorContainer((eval_a8*)left) || !SameIteratorContainer((eval_a8*)left, (eval_a8*)right))
+		if (!HasIteratorContainer((IteratorBase*)left) || !SameIteratorContainer((IteratorBase*)left, (IteratorBase*)right))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		int equal;
 		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
@@ -1563,53 +1563,53 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_y* ConstructCharIterator(eval_y* iterator, byte* pointer, eval_eh* container)
+	internal static CharIterator* ConstructCharIterator(CharIterator* iterator, byte* pointer, ContainerBase* container)
 	{
-		ConstructConstCharIterator((eval_f6*)iterator, pointer, container);
+		ConstructConstCharIterator((ConstCharIterator*)iterator, pointer, container);
 		return iterator;
 	}
 
 	/// <summary>
 	/// The node is stored at offset 4, and the owner is recorded through AdoptContainer. A null
-	/// tree goes to eval_h, because later checks rely on the recorded owner.
+	/// tree goes to InvalidParameter, because later checks rely on the recorded owner.
 	/// </summary>
-	internal static eval_u.eval_a* ConstructTreeConstIterator(eval_u.eval_a* iterator, eval_di.eval_a* node, eval_u* tree)
+	internal static StringMapTree.ConstIterator* ConstructTreeConstIterator(StringMapTree.ConstIterator* iterator, TreeNodeBase.Node* node, StringMapTree* tree)
 	{
-		InitTreeIteratorOuter((eval_e9*)iterator);
-		*(eval_di.eval_a**)((byte*)iterator + 4) = node;
+		InitTreeIteratorOuter((TreeIteratorOuter*)iterator);
+		*(TreeNodeBase.Node**)((byte*)iterator + 4) = node;
 		if (tree == null)
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		AdoptContainer((eval_a8*)iterator, (eval_eh*)tree);
+		AdoptContainer((IteratorBase*)iterator, (ContainerBase*)tree);
 		return iterator;
 	}
 
 	/// <summary>
-	/// The head is the end position and holds no value, so dereferencing it goes to eval_h. The
-	/// test compares against offset 24 of what eval_b returns for the iterator, which is the same
-	/// offset as a tree's head pointer.
+	/// The head is the end position and holds no value, so dereferencing it goes to
+	/// InvalidParameter. The test compares against offset 24 of what IteratorContainer returns for
+	/// the iterator, which is the same offset as a tree's head pointer.
 	/// </summary>
-	internal static eval_aa* DereferenceTreeIterator(eval_u.eval_a* iterator)
+	internal static StringPair* DereferenceTreeIterator(StringMapTree.ConstIterator* iterator)
 	{
-		if (!HasIteratorContainer((eval_a8*)iterator))
+		if (!HasIteratorContainer((IteratorBase*)iterator))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		if (*(int*)((byte*)iterator + 4) == *(int*)((byte*)eval_b((eval_a8*)iterator) + 24))
+		if (*(int*)((byte*)iterator + 4) == *(int*)((byte*)IteratorContainer((IteratorBase*)iterator) + 24))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		eval_aa* result = NodeValue(*(eval_di.eval_a**)((byte*)iterator + 4));
+		StringPair* result = NodeValue(*(TreeNodeBase.Node**)((byte*)iterator + 4));
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TreeIteratorsEqual(eval_u.eval_a* left, eval_u.eval_a* right)
+	internal static bool TreeIteratorsEqual(StringMapTree.ConstIterator* left, StringMapTree.ConstIterator* right)
 	{
-		if (!HasIteratorContainer((eval_a8*)left) || !SameIteratorContainer((eval_a8*)left, (eval_a8*)right))
+		if (!HasIteratorContainer((IteratorBase*)left) || !SameIteratorContainer((IteratorBase*)left, (IteratorBase*)right))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		int equal;
 		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
@@ -1624,26 +1624,26 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_di.eval_a* TreeIteratorNode(eval_u.eval_a* iterator)
+	internal static TreeNodeBase.Node* TreeIteratorNode(StringMapTree.ConstIterator* iterator)
 	{
-		eval_di.eval_a* result = *(eval_di.eval_a**)((byte*)iterator + 4);
+		TreeNodeBase.Node* result = *(TreeNodeBase.Node**)((byte*)iterator + 4);
 		return result;
 	}
 
-	internal static eval_aa* DereferenceTreeMutableIterator(eval_u.eval_b* iterator)
+	internal static StringPair* DereferenceTreeMutableIterator(StringMapTree.Iterator* iterator)
 	{
-		eval_aa* result = DereferenceTreeIterator((eval_u.eval_a*)iterator);
+		StringPair* result = DereferenceTreeIterator((StringMapTree.ConstIterator*)iterator);
 		return result;
 	}
 
-	internal static void DeallocateProxy(eval_d8* allocator, eval_q* pointer, uint count)
+	internal static void DeallocateProxy(ProxyAllocator* allocator, ContainerProxy* pointer, uint count)
 	{
-		eval_i((void*)pointer);
+		FreeMemory((void*)pointer);
 	}
 
-	internal static uint MaxCharCount(eval_am* self)
+	internal static uint MaxCharCount(CharVector* self)
 	{
-		uint result = CharAllocatorMaxSize((eval_de*)((byte*)self + 8));
+		uint result = CharAllocatorMaxSize((CharAllocator*)((byte*)self + 8));
 		return result;
 	}
 
@@ -1651,37 +1651,37 @@ internal unsafe partial class Module1
 	/// Map node layout: left child at 0, parent at 4, right child at 8, value at 12. The value is
 	/// two 28-byte strings, so the color byte falls at 12 + 28 + 28 = 68 and the nil flag at 69.
 	/// </summary>
-	internal static byte* NodeIsNil(eval_di.eval_a* node)
+	internal static byte* NodeIsNil(TreeNodeBase.Node* node)
 	{
 		byte* result = (byte*)node + 69;
 		return result;
 	}
 
-	internal static eval_di.eval_a** NodeLeft(eval_di.eval_a* node)
+	internal static TreeNodeBase.Node** NodeLeft(TreeNodeBase.Node* node)
 	{
-		eval_di.eval_a** result = (eval_di.eval_a**)node;
+		TreeNodeBase.Node** result = (TreeNodeBase.Node**)node;
 		return result;
 	}
 
-	internal static eval_di.eval_a** NodeParent(eval_di.eval_a* node)
+	internal static TreeNodeBase.Node** NodeParent(TreeNodeBase.Node* node)
 	{
-		eval_di.eval_a** result = (eval_di.eval_a**)((byte*)node + 4);
+		TreeNodeBase.Node** result = (TreeNodeBase.Node**)((byte*)node + 4);
 		return result;
 	}
 
-	internal static eval_di.eval_a** NodeRight(eval_di.eval_a* node)
+	internal static TreeNodeBase.Node** NodeRight(TreeNodeBase.Node* node)
 	{
-		eval_di.eval_a** result = (eval_di.eval_a**)((byte*)node + 8);
+		TreeNodeBase.Node** result = (TreeNodeBase.Node**)((byte*)node + 8);
 		return result;
 	}
 
-	internal static eval_aa* NodeValue(eval_di.eval_a* node)
+	internal static StringPair* NodeValue(TreeNodeBase.Node* node)
 	{
-		eval_aa* result = (eval_aa*)((byte*)node + 12);
+		StringPair* result = (StringPair*)((byte*)node + 12);
 		return result;
 	}
 
-	internal static uint TreeSize(eval_u* tree)
+	internal static uint TreeSize(StringMapTree* tree)
 	{
 		uint result = (uint)(*(int*)((byte*)tree + 28));
 		return result;
@@ -1691,13 +1691,13 @@ internal unsafe partial class Module1
 	/// Erases first, then restores the empty-tree shape: head as root, leftmost and rightmost, and
 	/// count 0. After this no slot points at a freed node.
 	/// </summary>
-	internal static void ClearTree(eval_u* tree)
+	internal static void ClearTree(StringMapTree* tree)
 	{
 		EraseSubtree(tree, *TreeRootSlot(tree));
-		*TreeRootSlot(tree) = *(eval_di.eval_a**)((byte*)tree + 24);
+		*TreeRootSlot(tree) = *(TreeNodeBase.Node**)((byte*)tree + 24);
 		*(int*)((byte*)tree + 28) = 0;
-		*TreeLeftmostSlot(tree) = *(eval_di.eval_a**)((byte*)tree + 24);
-		*TreeRightmostSlot(tree) = *(eval_di.eval_a**)((byte*)tree + 24);
+		*TreeLeftmostSlot(tree) = *(TreeNodeBase.Node**)((byte*)tree + 24);
+		*TreeRightmostSlot(tree) = *(TreeNodeBase.Node**)((byte*)tree + 24);
 	}
 
 	/// <summary>
@@ -1705,13 +1705,13 @@ internal unsafe partial class Module1
 	/// parent, left and right slots hold the root, leftmost and rightmost nodes. In an empty tree
 	/// all three point back at the head. The element count lives at offset 28.
 	/// </summary>
-	internal static void InitTree(eval_u* tree)
+	internal static void InitTree(StringMapTree* tree)
 	{
-		*(eval_di.eval_a**)((byte*)tree + 24) = eval_a(tree);
-		*(sbyte*)NodeIsNil(*(eval_di.eval_a**)((byte*)tree + 24)) = 1;
-		*TreeRootSlot(tree) = *(eval_di.eval_a**)((byte*)tree + 24);
-		*TreeLeftmostSlot(tree) = *(eval_di.eval_a**)((byte*)tree + 24);
-		*TreeRightmostSlot(tree) = *(eval_di.eval_a**)((byte*)tree + 24);
+		*(TreeNodeBase.Node**)((byte*)tree + 24) = BuyNode(tree);
+		*(sbyte*)NodeIsNil(*(TreeNodeBase.Node**)((byte*)tree + 24)) = 1;
+		*TreeRootSlot(tree) = *(TreeNodeBase.Node**)((byte*)tree + 24);
+		*TreeLeftmostSlot(tree) = *(TreeNodeBase.Node**)((byte*)tree + 24);
+		*TreeRightmostSlot(tree) = *(TreeNodeBase.Node**)((byte*)tree + 24);
 		*(int*)((byte*)tree + 28) = 0;
 	}
 
@@ -1719,15 +1719,15 @@ internal unsafe partial class Module1
 	/// Returns the first node whose key is not less than key. When every key is smaller it returns
 	/// the head, which is the end position.
 	/// </summary>
-	internal static eval_di.eval_a* FindLowerBoundNode(eval_u* tree, eval_c8* key)
+	internal static TreeNodeBase.Node* FindLowerBoundNode(StringMapTree* tree, TextString* key)
 	{
-		eval_di.eval_a* node = *TreeRootSlot(tree);
-		eval_di.eval_a* bound = *(eval_di.eval_a**)((byte*)tree + 24);
+		TreeNodeBase.Node* node = *TreeRootSlot(tree);
+		TreeNodeBase.Node* bound = *(TreeNodeBase.Node**)((byte*)tree + 24);
 		while (*NodeIsNil(node) == 0)
 		{
 			// Before going left, the node is recorded as the current candidate, because a smaller
 			// qualifying key may still turn up in the left subtree.
-			if (KeyLess((eval_f0*)((byte*)tree + 8), NodeKey(node), key))
+			if (KeyLess((KeyComparer*)((byte*)tree + 8), NodeKey(node), key))
 			{
 				node = *NodeRight(node);
 			}
@@ -1737,128 +1737,129 @@ internal unsafe partial class Module1
 				node = *NodeLeft(node);
 			}
 		}
-		eval_di.eval_a* result = bound;
+		TreeNodeBase.Node* result = bound;
 		return result;
 	}
 
-	internal static eval_di.eval_a** TreeLeftmostSlot(eval_u* tree)
+	internal static TreeNodeBase.Node** TreeLeftmostSlot(StringMapTree* tree)
 	{
-		eval_di.eval_a** result = NodeLeft(*(eval_di.eval_a**)((byte*)tree + 24));
+		TreeNodeBase.Node** result = NodeLeft(*(TreeNodeBase.Node**)((byte*)tree + 24));
 		return result;
 	}
 
-	internal static eval_di.eval_a* MaxNode(eval_di.eval_a* node)
+	internal static TreeNodeBase.Node* MaxNode(TreeNodeBase.Node* node)
 	{
 		while (*NodeIsNil(*NodeRight(node)) == 0)
 		{
 			node = *NodeRight(node);
 		}
-		eval_di.eval_a* result = node;
+		TreeNodeBase.Node* result = node;
 		return result;
 	}
 
-	internal static eval_di.eval_a* MinNode(eval_di.eval_a* node)
+	internal static TreeNodeBase.Node* MinNode(TreeNodeBase.Node* node)
 	{
 		while (*NodeIsNil(*NodeLeft(node)) == 0)
 		{
 			node = *NodeLeft(node);
 		}
-		eval_di.eval_a* result = node;
+		TreeNodeBase.Node* result = node;
 		return result;
 	}
 
-	internal static eval_di.eval_a** TreeRightmostSlot(eval_u* tree)
+	internal static TreeNodeBase.Node** TreeRightmostSlot(StringMapTree* tree)
 	{
-		eval_di.eval_a** result = NodeRight(*(eval_di.eval_a**)((byte*)tree + 24));
+		TreeNodeBase.Node** result = NodeRight(*(TreeNodeBase.Node**)((byte*)tree + 24));
 		return result;
 	}
 
-	internal static eval_di.eval_a** TreeRootSlot(eval_u* tree)
+	internal static TreeNodeBase.Node** TreeRootSlot(StringMapTree* tree)
 	{
-		eval_di.eval_a** result = NodeParent(*(eval_di.eval_a**)((byte*)tree + 24));
+		TreeNodeBase.Node** result = NodeParent(*(TreeNodeBase.Node**)((byte*)tree + 24));
 		return result;
 	}
 
-	internal static eval_c8* PairKey(eval_aa* pair)
+	internal static TextString* PairKey(StringPair* pair)
 	{
-		eval_c8* result = (eval_c8*)pair;
+		TextString* result = (TextString*)pair;
 		return result;
 	}
 
 	[SpecialName]
-	internal static eval_du* AssignNodeAllocator(eval_du* allocator, eval_du* other)
+	internal static NodeAllocatorBase* AssignNodeAllocator(NodeAllocatorBase* allocator, NodeAllocatorBase* other)
 	{
 		return allocator;
 	}
 
-	internal static void DeallocateNode(eval_z* allocator, eval_di.eval_a* node, uint count)
+	internal static void DeallocateNode(NodeAllocator* allocator, TreeNodeBase.Node* node, uint count)
 	{
-		eval_i((void*)node);
+		FreeMemory((void*)node);
 	}
 
-	internal static void DestroyNodePointer(eval_ag* allocator, eval_di.eval_a** slot)
+	internal static void DestroyNodePointer(NodeSlotAllocator* allocator, TreeNodeBase.Node** slot)
 	{
 		DestroyNodeSlot(slot);
 	}
 
-	internal static eval_c8* AllocateStrings(eval_ey* allocator, uint count)
+	internal static TextString* AllocateStrings(StringAllocator* allocator, uint count)
 	{
-		eval_c8* result = eval_a(count, (eval_c8*)null);
+		TextString* result = Allocate(count, (TextString*)null);
 		return result;
 	}
 
-	internal static eval_ay* StringsBegin(eval_ck* self, eval_ay* iterator)
+	internal static StringListIterator* StringsBegin(StringVector* self, StringListIterator* iterator)
 	{
-		ConstructStringListIterator(iterator, *(eval_c8**)((byte*)self + 12), (eval_eh*)self);
-		eval_ay* result = iterator;
+		ConstructStringListIterator(iterator, *(TextString**)((byte*)self + 12), (ContainerBase*)self);
+		StringListIterator* result = iterator;
 		return result;
 	}
 
-	internal static uint MaxStringCount(eval_ck* self)
+	internal static uint MaxStringCount(StringVector* self)
 	{
-		uint result = StringAllocatorMaxSize((eval_ey*)((byte*)self + 8));
+		uint result = StringAllocatorMaxSize((StringAllocator*)((byte*)self + 8));
 		return result;
 	}
 
 	/// <summary>
 	/// The pointer must lie in [first, last] of the container, with last included because end is a
-	/// valid position. With no container, or a pointer outside that range, eval_h is called.
+	/// valid position. With no container, or a pointer outside that range, InvalidParameter is
+	/// called.
 	/// </summary>
-	internal static eval_f6* ConstructConstCharIterator(eval_f6* iterator, byte* pointer, eval_eh* container)
+	internal static ConstCharIterator* ConstructConstCharIterator(ConstCharIterator* iterator, byte* pointer, ContainerBase* container)
 	{
-		InitCharIteratorOuter((eval_c3*)iterator);
+		InitCharIteratorOuter((CharIteratorOuter*)iterator);
 		if (container == null || *(byte**)((byte*)container + 12) > pointer || !(pointer <= *(byte**)((byte*)container + 16)))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		AdoptContainer((eval_a8*)iterator, container);
+		AdoptContainer((IteratorBase*)iterator, container);
 		*(byte**)((byte*)iterator + 4) = pointer;
 		return iterator;
 	}
 
-	internal static eval_u.eval_a* IncrementTreeIterator(eval_u.eval_a* iterator)
+	internal static StringMapTree.ConstIterator* IncrementTreeIterator(StringMapTree.ConstIterator* iterator)
 	{
 		IncrementTreeIteratorCore(iterator);
-		eval_u.eval_a* result = iterator;
+		StringMapTree.ConstIterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_u.eval_a* DecrementTreeIterator(eval_u.eval_a* iterator)
+	internal static StringMapTree.ConstIterator* DecrementTreeIterator(StringMapTree.ConstIterator* iterator)
 	{
 		DecrementTreeIteratorCore(iterator);
-		eval_u.eval_a* result = iterator;
+		StringMapTree.ConstIterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_u.eval_b* ConstructTreeMutableIterator(eval_u.eval_b* iterator, eval_di.eval_a* node, eval_u* tree)
+	internal static StringMapTree.Iterator* ConstructTreeMutableIterator(StringMapTree.Iterator* iterator, TreeNodeBase.Node* node, StringMapTree* tree)
 	{
-		ConstructTreeConstIterator((eval_u.eval_a*)iterator, node, tree);
+		ConstructTreeConstIterator((StringMapTree.ConstIterator*)iterator, node, tree);
 		return iterator;
 	}
 
-	internal static eval_ay* ConstructStringListIterator(eval_ay* iterator, eval_c8* pointer, eval_eh* container)
+	internal static StringListIterator* ConstructStringListIterator(StringListIterator* iterator, TextString* pointer, ContainerBase* container)
 	{
-		ConstructConstStringListIterator((eval_af*)iterator, pointer, container);
+		ConstructConstStringListIterator((ConstStringListIterator*)iterator, pointer, container);
 		return iterator;
 	}
 
@@ -1866,31 +1867,31 @@ internal unsafe partial class Module1
 	/// Byte difference divided by the 28-byte element size. Positions 84 bytes apart are 3 strings
 	/// apart.
 	/// </summary>
-	internal static int StringListIteratorDistance(eval_af* left, eval_af* right)
+	internal static int StringListIteratorDistance(ConstStringListIterator* left, ConstStringListIterator* right)
 	{
-		if (!HasIteratorContainer((eval_a8*)left) || !SameIteratorContainer((eval_a8*)left, (eval_a8*)right))
+		if (!HasIteratorContainer((IteratorBase*)left) || !SameIteratorContainer((IteratorBase*)left, (IteratorBase*)right))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		int result = (*(int*)((byte*)left + 4) - *(int*)((byte*)right + 4)) / 28;
 		return result;
 	}
 
-	internal static eval_q* AllocateProxy(eval_d8* allocator, uint count)
+	internal static ContainerProxy* AllocateProxy(ProxyAllocator* allocator, uint count)
 	{
-		eval_q* result = eval_a(count, (eval_q*)null);
+		ContainerProxy* result = Allocate(count, (ContainerProxy*)null);
 		return result;
 	}
 
-	internal static byte* NodeColor(eval_di.eval_a* node)
+	internal static byte* NodeColor(TreeNodeBase.Node* node)
 	{
 		byte* result = (byte*)node + 68;
 		return result;
 	}
 
-	internal static uint MaxTreeSize(eval_u* tree)
+	internal static uint MaxTreeSize(StringMapTree* tree)
 	{
-		uint result = NodeAllocatorMaxSize((eval_du*)((byte*)tree + 20));
+		uint result = NodeAllocatorMaxSize((NodeAllocatorBase*)((byte*)tree + 20));
 		return result;
 	}
 
@@ -1899,9 +1900,9 @@ internal unsafe partial class Module1
 	/// loop walks left ones, so stack depth follows the number of right steps on a path, not the
 	/// subtree size.
 	/// </summary>
-	internal static void EraseSubtree(eval_u* tree, eval_di.eval_a* node)
+	internal static void EraseSubtree(StringMapTree* tree, TreeNodeBase.Node* node)
 	{
-		eval_di.eval_a* current = node;
+		TreeNodeBase.Node* current = node;
 		while (*NodeIsNil(current) == 0)
 		{
 			EraseSubtree(tree, *NodeRight(current));
@@ -1911,8 +1912,8 @@ internal unsafe partial class Module1
 			// DestroyNode only destroys the value, through DeleteNode with flag 0. The
 			// DeallocateNode call that follows releases the memory, so each node is freed exactly
 			// once.
-			DestroyNode((eval_z*)((byte*)tree + 12), node);
-			DeallocateNode((eval_z*)((byte*)tree + 12), node, 1u);
+			DestroyNode((NodeAllocator*)((byte*)tree + 12), node);
+			DeallocateNode((NodeAllocator*)((byte*)tree + 12), node, 1u);
 			node = current;
 		}
 	}
@@ -1922,9 +1923,9 @@ internal unsafe partial class Module1
 	/// node's right, and its parent link is written only when it is a real node. The head's root
 	/// slot is updated when node was the root.
 	/// </summary>
-	internal static void RotateLeft(eval_u* tree, eval_di.eval_a* node)
+	internal static void RotateLeft(StringMapTree* tree, TreeNodeBase.Node* node)
 	{
-		eval_di.eval_a* pivot = *NodeRight(node);
+		TreeNodeBase.Node* pivot = *NodeRight(node);
 		*NodeRight(node) = *NodeLeft(pivot);
 		if (*NodeIsNil(*NodeLeft(pivot)) == 0)
 		{
@@ -1951,9 +1952,9 @@ internal unsafe partial class Module1
 	/// Mirror of RotateLeft: node's left child becomes its parent. The same nil and root rules
 	/// apply.
 	/// </summary>
-	internal static void RotateRight(eval_u* tree, eval_di.eval_a* node)
+	internal static void RotateRight(StringMapTree* tree, TreeNodeBase.Node* node)
 	{
-		eval_di.eval_a* pivot = *NodeLeft(node);
+		TreeNodeBase.Node* pivot = *NodeLeft(node);
 		*NodeLeft(node) = *NodeRight(pivot);
 		if (*NodeIsNil(*NodeRight(pivot)) == 0)
 		{
@@ -1976,7 +1977,7 @@ internal unsafe partial class Module1
 		*NodeParent(node) = pivot;
 	}
 
-	internal static void DestroyNode(eval_z* allocator, eval_di.eval_a* node)
+	internal static void DestroyNode(NodeAllocator* allocator, TreeNodeBase.Node* node)
 	{
 		DestroyNodeObject(node);
 	}
@@ -1985,7 +1986,7 @@ internal unsafe partial class Module1
 	/// 153391689 strings of 28 bytes come to 4294967292 bytes, which still fits in a uint. One more
 	/// string would not.
 	/// </summary>
-	internal static uint StringAllocatorMaxSize(eval_ey* allocator)
+	internal static uint StringAllocatorMaxSize(StringAllocator* allocator)
 	{
 		uint count = 153391689u;
 		uint result;
@@ -2000,121 +2001,123 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_y* AdvanceMutableCharIterator(eval_y* iterator, int offset)
+	internal static CharIterator* AdvanceMutableCharIterator(CharIterator* iterator, int offset)
 	{
-		AdvanceCharIterator((eval_f6*)iterator, offset);
-		eval_y* result = iterator;
+		AdvanceCharIterator((ConstCharIterator*)iterator, offset);
+		CharIterator* result = iterator;
 		return result;
 	}
 
 	/// <summary>
 	/// Moves to the in-order predecessor. From end (the head) it goes to the rightmost node kept in
-	/// the head's right slot. In an empty tree that slot is the head itself, and eval_h is called.
+	/// the head's right slot. In an empty tree that slot is the head itself, and InvalidParameter
+	/// is called.
 	/// </summary>
-	internal static void DecrementTreeIteratorCore(eval_u.eval_a* iterator)
+	internal static void DecrementTreeIteratorCore(StringMapTree.ConstIterator* iterator)
 	{
-		if (!HasIteratorContainer((eval_a8*)iterator))
+		if (!HasIteratorContainer((IteratorBase*)iterator))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		if (*NodeIsNil(*(eval_di.eval_a**)((byte*)iterator + 4)) != 0)
+		if (*NodeIsNil(*(TreeNodeBase.Node**)((byte*)iterator + 4)) != 0)
 		{
-			*(eval_di.eval_a**)((byte*)iterator + 4) = *NodeRight(*(eval_di.eval_a**)((byte*)iterator + 4));
-			if (*NodeIsNil(*(eval_di.eval_a**)((byte*)iterator + 4)) != 0)
+			*(TreeNodeBase.Node**)((byte*)iterator + 4) = *NodeRight(*(TreeNodeBase.Node**)((byte*)iterator + 4));
+			if (*NodeIsNil(*(TreeNodeBase.Node**)((byte*)iterator + 4)) != 0)
 			{
-				eval_h();
+				InvalidParameter();
 			}
 		}
-		else if (*NodeIsNil(*NodeLeft(*(eval_di.eval_a**)((byte*)iterator + 4))) == 0)
+		else if (*NodeIsNil(*NodeLeft(*(TreeNodeBase.Node**)((byte*)iterator + 4))) == 0)
 		{
-			*(eval_di.eval_a**)((byte*)iterator + 4) = MaxNode(*NodeLeft(*(eval_di.eval_a**)((byte*)iterator + 4)));
+			*(TreeNodeBase.Node**)((byte*)iterator + 4) = MaxNode(*NodeLeft(*(TreeNodeBase.Node**)((byte*)iterator + 4)));
 		}
 		else
 		{
-			eval_di.eval_a* parent;
+			TreeNodeBase.Node* parent;
 			while (true)
 			{
-				parent = *NodeParent(*(eval_di.eval_a**)((byte*)iterator + 4));
-				if (*NodeIsNil(parent) != 0 || *(eval_di.eval_a**)((byte*)iterator + 4) != *NodeLeft(parent))
+				parent = *NodeParent(*(TreeNodeBase.Node**)((byte*)iterator + 4));
+				if (*NodeIsNil(parent) != 0 || *(TreeNodeBase.Node**)((byte*)iterator + 4) != *NodeLeft(parent))
 				{
 					break;
 				}
-				*(eval_di.eval_a**)((byte*)iterator + 4) = parent;
+				*(TreeNodeBase.Node**)((byte*)iterator + 4) = parent;
 			}
-			if (*NodeIsNil(*(eval_di.eval_a**)((byte*)iterator + 4)) != 0)
+			if (*NodeIsNil(*(TreeNodeBase.Node**)((byte*)iterator + 4)) != 0)
 			{
-				eval_h();
+				InvalidParameter();
 			}
 			else
 			{
-				*(eval_di.eval_a**)((byte*)iterator + 4) = parent;
+				*(TreeNodeBase.Node**)((byte*)iterator + 4) = parent;
 			}
 		}
 	}
 
 	/// <summary>
-	/// Moves to the in-order successor. Incrementing the end position (the head) goes to eval_h.
-	/// With a right subtree, the successor is that subtree's leftmost node. Otherwise it climbs
-	/// while coming from a right child. Climbing off the root reaches the head, which is end.
+	/// Moves to the in-order successor. Incrementing the end position (the head) goes to
+	/// InvalidParameter. With a right subtree, the successor is that subtree's leftmost node.
+	/// Otherwise it climbs while coming from a right child. Climbing off the root reaches the head,
+	/// which is end.
 	/// </summary>
-	internal static void IncrementTreeIteratorCore(eval_u.eval_a* iterator)
+	internal static void IncrementTreeIteratorCore(StringMapTree.ConstIterator* iterator)
 	{
-		if (!HasIteratorContainer((eval_a8*)iterator))
+		if (!HasIteratorContainer((IteratorBase*)iterator))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		if (*NodeIsNil(*(eval_di.eval_a**)((byte*)iterator + 4)) != 0)
+		if (*NodeIsNil(*(TreeNodeBase.Node**)((byte*)iterator + 4)) != 0)
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		else if (*NodeIsNil(*NodeRight(*(eval_di.eval_a**)((byte*)iterator + 4))) == 0)
+		else if (*NodeIsNil(*NodeRight(*(TreeNodeBase.Node**)((byte*)iterator + 4))) == 0)
 		{
-			*(eval_di.eval_a**)((byte*)iterator + 4) = MinNode(*NodeRight(*(eval_di.eval_a**)((byte*)iterator + 4)));
+			*(TreeNodeBase.Node**)((byte*)iterator + 4) = MinNode(*NodeRight(*(TreeNodeBase.Node**)((byte*)iterator + 4)));
 		}
 		else
 		{
-			eval_di.eval_a* parent;
+			TreeNodeBase.Node* parent;
 			while (true)
 			{
-				parent = *NodeParent(*(eval_di.eval_a**)((byte*)iterator + 4));
-				if (*NodeIsNil(parent) != 0 || *(eval_di.eval_a**)((byte*)iterator + 4) != *NodeRight(parent))
+				parent = *NodeParent(*(TreeNodeBase.Node**)((byte*)iterator + 4));
+				if (*NodeIsNil(parent) != 0 || *(TreeNodeBase.Node**)((byte*)iterator + 4) != *NodeRight(parent))
 				{
 					break;
 				}
-				*(eval_di.eval_a**)((byte*)iterator + 4) = parent;
+				*(TreeNodeBase.Node**)((byte*)iterator + 4) = parent;
 			}
-			*(eval_di.eval_a**)((byte*)iterator + 4) = parent;
+			*(TreeNodeBase.Node**)((byte*)iterator + 4) = parent;
 		}
 	}
 
-	internal static eval_u.eval_b* DecrementTreeMutableIterator(eval_u.eval_b* iterator)
+	internal static StringMapTree.Iterator* DecrementTreeMutableIterator(StringMapTree.Iterator* iterator)
 	{
-		DecrementTreeIterator((eval_u.eval_a*)iterator);
-		eval_u.eval_b* result = iterator;
+		DecrementTreeIterator((StringMapTree.ConstIterator*)iterator);
+		StringMapTree.Iterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_ay* AdvanceStringListIterator(eval_ay* iterator, int offset)
+	internal static StringListIterator* AdvanceStringListIterator(StringListIterator* iterator, int offset)
 	{
-		AdvanceConstStringListIterator((eval_af*)iterator, offset);
-		eval_ay* result = iterator;
+		AdvanceConstStringListIterator((ConstStringListIterator*)iterator, offset);
+		StringListIterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_af* ConstructConstStringListIterator(eval_af* iterator, eval_c8* pointer, eval_eh* container)
+	internal static ConstStringListIterator* ConstructConstStringListIterator(ConstStringListIterator* iterator, TextString* pointer, ContainerBase* container)
 	{
-		InitStringListIteratorOuter((eval_e0*)iterator);
-		if (container == null || *(eval_c8**)((byte*)container + 12) > pointer || !(pointer <= *(eval_c8**)((byte*)container + 16)))
+		InitStringListIteratorOuter((StringListIteratorOuter*)iterator);
+		if (container == null || *(TextString**)((byte*)container + 12) > pointer || !(pointer <= *(TextString**)((byte*)container + 16)))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		AdoptContainer((eval_a8*)iterator, container);
-		*(eval_c8**)((byte*)iterator + 4) = pointer;
+		AdoptContainer((IteratorBase*)iterator, container);
+		*(TextString**)((byte*)iterator + 4) = pointer;
 		return iterator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool StringListIteratorsDiffer(eval_af* left, eval_af* right)
+	internal static bool StringListIteratorsDiffer(ConstStringListIterator* left, ConstStringListIterator* right)
 	{
 		int differ;
 		if (!StringListIteratorsEqual(left, right))
@@ -2129,19 +2132,19 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_e0* InitStringListIteratorOuter(eval_e0* iterator)
+	internal static StringListIteratorOuter* InitStringListIteratorOuter(StringListIteratorOuter* iterator)
 	{
-		InitStringListIteratorInner((eval_dg*)iterator);
+		InitStringListIteratorInner((StringListIteratorInner*)iterator);
 		return iterator;
 	}
 
-	internal static eval_dg* InitStringListIteratorInner(eval_dg* iterator)
+	internal static StringListIteratorInner* InitStringListIteratorInner(StringListIteratorInner* iterator)
 	{
-		ConstructIteratorBase((eval_a8*)iterator);
+		ConstructIteratorBase((IteratorBase*)iterator);
 		return iterator;
 	}
 
-	internal static uint NodeAllocatorMaxSize(eval_du* allocator)
+	internal static uint NodeAllocatorMaxSize(NodeAllocatorBase* allocator)
 	{
 		uint count = 76695844u;
 		uint result;
@@ -2156,13 +2159,13 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_di.eval_a* AllocateNode(eval_z* allocator, uint count)
+	internal static TreeNodeBase.Node* AllocateNode(NodeAllocator* allocator, uint count)
 	{
-		eval_di.eval_a* result = eval_a(count, (eval_di.eval_a*)null);
+		TreeNodeBase.Node* result = Allocate(count, (TreeNodeBase.Node*)null);
 		return result;
 	}
 
-	internal static void ConstructNodeSlot(eval_ag* allocator, eval_di.eval_a** slot, eval_di.eval_a** value)
+	internal static void ConstructNodeSlot(NodeSlotAllocator* allocator, TreeNodeBase.Node** slot, TreeNodeBase.Node** value)
 	{
 		CopyNodeSlot(slot, value);
 	}
@@ -2171,27 +2174,27 @@ internal unsafe partial class Module1
 	/// Same bounds rule as AdvanceCharIterator, but offset counts 28-byte strings, so an offset of
 	/// 2 moves 56 bytes.
 	/// </summary>
-	internal static eval_af* AdvanceConstStringListIterator(eval_af* iterator, int offset)
+	internal static ConstStringListIterator* AdvanceConstStringListIterator(ConstStringListIterator* iterator, int offset)
 	{
-		if (!HasIteratorContainer((eval_a8*)iterator))
+		if (!HasIteratorContainer((IteratorBase*)iterator))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		if ((uint)(*(int*)((byte*)iterator + 4) + offset * 28) > (uint)(*(int*)((byte*)eval_b((eval_a8*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + offset * 28) < (uint)(*(int*)((byte*)eval_b((eval_a8*)iterator) + 12)))
+		if ((uint)(*(int*)((byte*)iterator + 4) + offset * 28) > (uint)(*(int*)((byte*)IteratorContainer((IteratorBase*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + offset * 28) < (uint)(*(int*)((byte*)IteratorContainer((IteratorBase*)iterator) + 12)))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		*(int*)((byte*)iterator + 4) = *(int*)((byte*)iterator + 4) + offset * 28;
-		eval_af* result = iterator;
+		ConstStringListIterator* result = iterator;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool StringListIteratorsEqual(eval_af* left, eval_af* right)
+	internal static bool StringListIteratorsEqual(ConstStringListIterator* left, ConstStringListIterator* right)
 	{
-		if (!HasIteratorContainer((eval_a8*)left) || !SameIteratorContainer((eval_a8*)left, (eval_a8*)right))
+		if (!HasIteratorContainer((IteratorBase*)left) || !SameIteratorContainer((IteratorBase*)left, (IteratorBase*)right))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		int equal;
 		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
@@ -2209,25 +2212,25 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Swapping a slot with itself is skipped.
 	/// </summary>
-	internal static void SwapProxies(eval_q** left, eval_q** right)
+	internal static void SwapProxies(ContainerProxy** left, ContainerProxy** right)
 	{
 		if (left != right)
 		{
-			eval_q* saved = *left;
+			ContainerProxy* saved = *left;
 			*left = *right;
 			*right = saved;
 		}
 	}
 
-	internal static byte* CopyCharRange(eval_am* self, eval_f6 first, eval_f6 last, byte* dest)
+	internal static byte* CopyCharRange(CharVector* self, ConstCharIterator first, ConstCharIterator last, byte* dest)
 	{
-		byte* result = eval_a(first, last, dest, (eval_de*)((byte*)self + 8));
+		byte* result = UninitializedCopy(first, last, dest, (CharAllocator*)((byte*)self + 8));
 		return result;
 	}
 
-	internal static byte* UninitializedCopyChars(eval_am* self, byte* first, byte* last, byte* dest)
+	internal static byte* UninitializedCopyChars(CharVector* self, byte* first, byte* last, byte* dest)
 	{
-		byte* result = eval_b(first, last, dest, (eval_de*)((byte*)self + 8));
+		byte* result = UninitializedCopy(first, last, dest, (CharAllocator*)((byte*)self + 8));
 		return result;
 	}
 
@@ -2236,7 +2239,7 @@ internal unsafe partial class Module1
 	/// released through another.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool AllocatorsEqual(eval_de* left, eval_de* right)
+	internal static bool AllocatorsEqual(CharAllocator* left, CharAllocator* right)
 	{
 		bool result = true;
 		return result;
@@ -2252,19 +2255,19 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static eval_c8* UninitializedCopyStrings(eval_ck* self, eval_c8* first, eval_c8* last, eval_c8* dest)
+	internal static TextString* UninitializedCopyStrings(StringVector* self, TextString* first, TextString* last, TextString* dest)
 	{
-		eval_c8* result = eval_b(first, last, dest, (eval_ey*)((byte*)self + 8));
+		TextString* result = UninitializedCopy(first, last, dest, (StringAllocator*)((byte*)self + 8));
 		return result;
 	}
 
-	internal static byte* UninitializedMoveChars(eval_am* self, byte* first, byte* last, byte* dest)
+	internal static byte* UninitializedMoveChars(CharVector* self, byte* first, byte* last, byte* dest)
 	{
-		byte* result = eval_a(first, last, dest, (eval_de*)((byte*)self + 8));
+		byte* result = UninitializedMove(first, last, dest, (CharAllocator*)((byte*)self + 8));
 		return result;
 	}
 
-	internal static eval_d8* ConstructProxyAllocator(eval_d8* allocator, eval_de* other)
+	internal static ProxyAllocator* ConstructProxyAllocator(ProxyAllocator* allocator, CharAllocator* other)
 	{
 		return allocator;
 	}
@@ -2279,32 +2282,32 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void DestroyNodeSlot(eval_di.eval_a** slot)
+	internal static void DestroyNodeSlot(TreeNodeBase.Node** slot)
 	{
 	}
 
-	internal static eval_c8* UninitializedMoveStrings(eval_ck* self, eval_c8* first, eval_c8* last, eval_c8* dest)
+	internal static TextString* UninitializedMoveStrings(StringVector* self, TextString* first, TextString* last, TextString* dest)
 	{
-		eval_c8* result = eval_a(first, last, dest, (eval_ey*)((byte*)self + 8));
+		TextString* result = UninitializedMove(first, last, dest, (StringAllocator*)((byte*)self + 8));
 		return result;
 	}
 
-	internal static eval_d8* ConstructProxyAllocator(eval_d8* allocator, eval_ey* other)
+	internal static ProxyAllocator* ConstructProxyAllocator(ProxyAllocator* allocator, StringAllocator* other)
 	{
 		return allocator;
 	}
 
-	internal static eval_ag* ConstructNodeSlotAllocator(eval_ag* allocator, eval_du* other)
+	internal static NodeSlotAllocator* ConstructNodeSlotAllocator(NodeSlotAllocator* allocator, NodeAllocatorBase* other)
 	{
 		return allocator;
 	}
 
-	internal static void DestroyNodeObject(eval_di.eval_a* node)
+	internal static void DestroyNodeObject(TreeNodeBase.Node* node)
 	{
 		DeleteNode(node, 0u);
 	}
 
-	internal static eval_z* ConstructNodeAllocator(eval_z* allocator, eval_du* other)
+	internal static NodeAllocator* ConstructNodeAllocator(NodeAllocator* allocator, NodeAllocatorBase* other)
 	{
 		return allocator;
 	}
@@ -2312,16 +2315,16 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// PlacementNew returns target unchanged, so this null check only guards a null target.
 	/// </summary>
-	internal static void CopyNodeSlot(eval_di.eval_a** target, eval_di.eval_a** source)
+	internal static void CopyNodeSlot(TreeNodeBase.Node** target, TreeNodeBase.Node** source)
 	{
-		eval_di.eval_a** slot = (eval_di.eval_a**)PlacementNew(4u, target);
+		TreeNodeBase.Node** slot = (TreeNodeBase.Node**)PlacementNew(4u, target);
 		if (slot != null)
 		{
 			*slot = *source;
 		}
 	}
 
-	internal static eval_d8* ConstructProxyAllocator(eval_d8* allocator, eval_du* other)
+	internal static ProxyAllocator* ConstructProxyAllocator(ProxyAllocator* allocator, NodeAllocatorBase* other)
 	{
 		return allocator;
 	}
@@ -2330,98 +2333,98 @@ internal unsafe partial class Module1
 	/// Bit 0 of flags decides whether the memory is freed after the value is destroyed. The callers
 	/// shown pass 0 and free the node separately.
 	/// </summary>
-	internal static void* DeleteNode(eval_di.eval_a* node, uint flags)
+	internal static void* DeleteNode(TreeNodeBase.Node* node, uint flags)
 	{
 		DestroyNodeValue(node);
 		if ((flags & 1u) != 0u)
 		{
-			eval_i((void*)node);
+			FreeMemory((void*)node);
 		}
 		void* result = node;
 		return result;
 	}
 
-	internal static void DestroyNodeValue(eval_di.eval_a* node)
+	internal static void DestroyNodeValue(TreeNodeBase.Node* node)
 	{
-		eval_a((eval_aa*)((byte*)node + 12));
+		DestroyPair((StringPair*)((byte*)node + 12));
 	}
 
 	internal static byte* ReadCharPointer(byte** pointer)
 	{
 		byte* result;
-		eval_az tag = default(eval_az);
+		PointerReadTag tag = default(PointerReadTag);
 		result = ReadCharPointer(pointer, tag);
 		return result;
 	}
 
-	internal static eval_b9* IteratorCategory(eval_b9* category, byte** first, byte** last)
+	internal static IteratorCategoryTag* IteratorCategory(IteratorCategoryTag* category, byte** first, byte** last)
 	{
-		eval_b9* result = category;
+		IteratorCategoryTag* result = category;
 		return result;
 	}
 
-	internal static eval_ac PointerCategory(byte** first, byte** last)
+	internal static ScalarPointerTag PointerCategory(byte** first, byte** last)
 	{
-		return default(eval_ac);
+		return default(ScalarPointerTag);
 	}
 
 	/// <summary>
-	/// Copies last minus first bytes through eval_a, passing that count as both the destination
-	/// size and the length. Returns one past the last byte written. A count of zero copies nothing
-	/// and returns dest.
+	/// Copies last minus first bytes through CopyMemoryChecked, passing that count as both the
+	/// destination size and the length. Returns one past the last byte written. A count of zero
+	/// copies nothing and returns dest.
 	/// </summary>
-	internal static byte* CopyChars(byte* first, byte* last, byte* dest, eval_b9 category, eval_ac pointerCategory, eval_bp tag)
+	internal static byte* CopyChars(byte* first, byte* last, byte* dest, IteratorCategoryTag category, ScalarPointerTag pointerCategory, RangeTag tag)
 	{
 		int count = (int)(last - first);
 		byte* end = dest + count;
 		if (count > 0)
 		{
-			eval_a((void*)dest, (uint)count, (void*)first, (uint)count);
+			CopyMemoryChecked((void*)dest, (uint)count, (void*)first, (uint)count);
 		}
 		byte* result = end;
 		return result;
 	}
 
-	internal static eval_c8* ReadStringPointer(eval_c8** pointer)
+	internal static TextString* ReadStringPointer(TextString** pointer)
 	{
-		eval_c8* result;
-		eval_az tag = default(eval_az);
+		TextString* result;
+		PointerReadTag tag = default(PointerReadTag);
 		result = ReadStringPointer(pointer, tag);
 		return result;
 	}
 
-	internal static eval_b9* IteratorCategory(eval_b9* category, eval_c8** first, eval_c8** last)
+	internal static IteratorCategoryTag* IteratorCategory(IteratorCategoryTag* category, TextString** first, TextString** last)
 	{
-		eval_b9* result = category;
+		IteratorCategoryTag* result = category;
 		return result;
 	}
 
-	internal static eval_g PointerCategory(eval_c8** first, eval_c8** last)
+	internal static NonscalarPointerTag PointerCategory(TextString** first, TextString** last)
 	{
-		return default(eval_g);
+		return default(NonscalarPointerTag);
 	}
 
 	/// <summary>
 	/// Bytes need no destruction, so this form does nothing.
 	/// </summary>
-	internal static void DestroyCharRange(byte* first, byte* last, eval_de* allocator, eval_ac category)
+	internal static void DestroyCharRange(byte* first, byte* last, CharAllocator* allocator, ScalarPointerTag category)
 	{
 	}
 
-	internal static void FillCharRange(byte* first, uint count, byte* value, eval_de* allocator, eval_ac category, eval_bp tag)
+	internal static void FillCharRange(byte* first, uint count, byte* value, CharAllocator* allocator, ScalarPointerTag category, RangeTag tag)
 	{
-		eval_a(first, count, value);
+		Fill(first, count, value);
 	}
 
 	/// <summary>
 	/// Runs the string destructor on each 28-byte element. The storage itself is not released here.
 	/// </summary>
-	internal static void DestroyStringRange(eval_c8* first, eval_c8* last, eval_ey* allocator, eval_g category)
+	internal static void DestroyStringRange(TextString* first, TextString* last, StringAllocator* allocator, NonscalarPointerTag category)
 	{
 		while (first != last)
 		{
 			DestroyString(allocator, first);
-			first = (eval_c8*)((byte*)first + 28);
+			first = (TextString*)((byte*)first + 28);
 		}
 	}
 
@@ -2434,103 +2437,103 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static eval_fc ValueCategory(byte** pointer)
+	internal static ScalarValueTag ValueCategory(byte** pointer)
 	{
-		return default(eval_fc);
+		return default(ScalarValueTag);
 	}
 
-	internal static void FillStringsBetween(eval_c8* first, eval_c8* last, eval_c8* value)
+	internal static void FillStringsBetween(TextString* first, TextString* last, TextString* value)
 	{
 		while (first != last)
 		{
-			eval_c(first, value);
-			first = (eval_c8*)((byte*)first + 28);
+			AssignText(first, value);
+			first = (TextString*)((byte*)first + 28);
 		}
 	}
 
-	internal static eval_f4 ValueCategory(eval_c8** pointer)
+	internal static NonscalarValueTag ValueCategory(TextString** pointer)
 	{
-		return default(eval_f4);
+		return default(NonscalarValueTag);
 	}
 
-	internal static void ConstructString(eval_ey* allocator, eval_c8* target, eval_c8* value)
+	internal static void ConstructString(StringAllocator* allocator, TextString* target, TextString* value)
 	{
-		eval_a(target, value);
+		ConstructTextInPlace(target, value);
 	}
 
-	internal static void DestroyString(eval_ey* allocator, eval_c8* target)
+	internal static void DestroyString(StringAllocator* allocator, TextString* target)
 	{
 		DestroyStringObject(target);
 	}
 
-	internal static byte* UncheckedCharIterator(eval_f6* iterator)
+	internal static byte* UncheckedCharIterator(ConstCharIterator* iterator)
 	{
 		byte* result;
-		eval_v tag = default(eval_v);
+		UncheckedTag tag = default(UncheckedTag);
 		result = UncheckedCharIterator(iterator, tag);
 		return result;
 	}
 
-	internal static eval_ac PointerCategory(eval_f6* iterator, byte** pointer)
+	internal static ScalarPointerTag PointerCategory(ConstCharIterator* iterator, byte** pointer)
 	{
-		return default(eval_ac);
+		return default(ScalarPointerTag);
 	}
 
-	internal static byte* UninitializedCopyCharRange(byte* first, byte* last, byte* dest, eval_de* allocator, eval_ac category, eval_bp tag)
+	internal static byte* UninitializedCopyCharRange(byte* first, byte* last, byte* dest, CharAllocator* allocator, ScalarPointerTag category, RangeTag tag)
 	{
 		uint count = (uint)(int)(last - first);
 		byte* end = dest + (int)count;
 		if (count > 0u)
 		{
-			eval_a((void*)dest, count, (void*)first, count);
+			CopyMemoryChecked((void*)dest, count, (void*)first, count);
 		}
 		byte* result = end;
 		return result;
 	}
 
-	internal static byte* ReadCharPointer(byte** pointer, eval_az tag)
+	internal static byte* ReadCharPointer(byte** pointer, PointerReadTag tag)
 	{
 		byte* result = *pointer;
 		return result;
 	}
 
-	internal static byte* UninitializedMoveCharRange(byte* first, byte* last, byte* dest, eval_de* allocator, eval_ac category, eval_bp tag)
+	internal static byte* UninitializedMoveCharRange(byte* first, byte* last, byte* dest, CharAllocator* allocator, ScalarPointerTag category, RangeTag tag)
 	{
 		uint count = (uint)(int)(last - first);
 		byte* end = dest + (int)count;
 		if (count > 0u)
 		{
-			eval_a((void*)dest, count, (void*)first, count);
+			CopyMemoryChecked((void*)dest, count, (void*)first, count);
 		}
 		byte* result = end;
 		return result;
 	}
 
-	internal static eval_c8* ReadStringPointer(eval_c8** pointer, eval_az tag)
+	internal static TextString* ReadStringPointer(TextString** pointer, PointerReadTag tag)
 	{
-		eval_c8* result = *pointer;
+		TextString* result = *pointer;
 		return result;
 	}
 
 	/// <summary>
-	/// Forward copy by assignment through eval_c, 28 bytes per step. Returns dest just past the
+	/// Forward copy by assignment through AssignText, 28 bytes per step. Returns dest just past the
 	/// last assigned element.
 	/// </summary>
-	internal static eval_c8* CopyStrings(eval_c8* first, eval_c8* last, eval_c8* dest, eval_fu category, eval_g pointerCategory, eval_bp tag)
+	internal static TextString* CopyStrings(TextString* first, TextString* last, TextString* dest, StringCategoryTag category, NonscalarPointerTag pointerCategory, RangeTag tag)
 	{
 		while (first != last)
 		{
-			eval_c(dest, first);
-			dest = (eval_c8*)((byte*)dest + 28);
-			first = (eval_c8*)((byte*)first + 28);
+			AssignText(dest, first);
+			dest = (TextString*)((byte*)dest + 28);
+			first = (TextString*)((byte*)first + 28);
 		}
-		eval_c8* result = dest;
+		TextString* result = dest;
 		return result;
 	}
 
-	internal static byte* UninitializedCopyCharRange(byte* first, byte* last, byte* dest, eval_de* allocator, eval_fc category, eval_bp tag)
+	internal static byte* UninitializedCopyCharRange(byte* first, byte* last, byte* dest, CharAllocator* allocator, ScalarValueTag category, RangeTag tag)
 	{
-		byte* result = eval_b(first, last, dest, allocator);
+		byte* result = UninitializedCopy(first, last, dest, allocator);
 		return result;
 	}
 
@@ -2538,13 +2541,13 @@ internal unsafe partial class Module1
 	/// dest marks the end of the destination: bytes land in [dest - count, dest), and the start of
 	/// that span is returned. Example: copying 4 bytes to p + 10 writes p+6 to p+9 and returns p+6.
 	/// </summary>
-	internal static byte* CopyCharsBackward(byte* first, byte* last, byte* dest, eval_b9 category, eval_ac pointerCategory, eval_bp tag)
+	internal static byte* CopyCharsBackward(byte* first, byte* last, byte* dest, IteratorCategoryTag category, ScalarPointerTag pointerCategory, RangeTag tag)
 	{
 		int count = (int)(last - first);
 		byte* start = dest - count;
 		if (count > 0)
 		{
-			eval_a((void*)start, (uint)count, (void*)first, (uint)count);
+			CopyMemoryChecked((void*)start, (uint)count, (void*)first, (uint)count);
 		}
 		byte* result = start;
 		return result;
@@ -2554,61 +2557,62 @@ internal unsafe partial class Module1
 	/// Walks both ranges from the end. A destination that overlaps the source further right
 	/// therefore receives each element before that source element is overwritten.
 	/// </summary>
-	internal static eval_c8* CopyStringsBackward(eval_c8* first, eval_c8* last, eval_c8* dest, eval_fu category, eval_f4 valueCategory, eval_bp tag)
+	internal static TextString* CopyStringsBackward(TextString* first, TextString* last, TextString* dest, StringCategoryTag category, NonscalarValueTag valueCategory, RangeTag tag)
 	{
 		while (first != last)
 		{
-			last = (eval_c8*)((byte*)last - 28);
-			dest = (eval_c8*)((byte*)dest - 28);
+			last = (TextString*)((byte*)last - 28);
+			dest = (TextString*)((byte*)dest - 28);
 			AssignString(dest, last);
 		}
-		eval_c8* result = dest;
+		TextString* result = dest;
 		return result;
 	}
 
-	internal static void DestroyStringObject(eval_c8* target)
+	internal static void DestroyStringObject(TextString* target)
 	{
 		DeleteString(target, 0u);
 	}
 
 	/// <summary>
-	/// Same flag rule as DeleteNode: fu always runs, and eval_i runs only when bit 0 is set.
+	/// Same flag rule as DeleteNode: DestroyText always runs, and FreeMemory runs only when bit 0
+	/// is set.
 	/// </summary>
-	internal static void* DeleteString(eval_c8* target, uint flags)
+	internal static void* DeleteString(TextString* target, uint flags)
 	{
-		fu(target);
+		DestroyText(target);
 		if ((flags & 1u) != 0u)
 		{
-			eval_i((void*)target);
+			FreeMemory((void*)target);
 		}
 		void* result = target;
 		return result;
 	}
 
-	internal static byte* UncheckedCharIterator(eval_f6* iterator, eval_v tag)
+	internal static byte* UncheckedCharIterator(ConstCharIterator* iterator, UncheckedTag tag)
 	{
 		byte* result = CharIteratorPointer(iterator);
 		return result;
 	}
 
-	internal static eval_b9* IteratorCategory(eval_b9* category, byte** pointer)
+	internal static IteratorCategoryTag* IteratorCategory(IteratorCategoryTag* category, byte** pointer)
 	{
-		eval_b9* result = category;
+		IteratorCategoryTag* result = category;
 		return result;
 	}
 
-	internal static void AssignString(eval_c8* target, eval_c8* value)
+	internal static void AssignString(TextString* target, TextString* value)
 	{
 		AssignStringValue(target, value);
 	}
 
-	internal static byte* CharIteratorPointer(eval_f6* iterator)
+	internal static byte* CharIteratorPointer(ConstCharIterator* iterator)
 	{
 		byte* result = *(byte**)((byte*)iterator + 4);
 		return result;
 	}
 
-	internal static void FillCharCount(byte* first, uint count, byte* value, eval_bp tag)
+	internal static void FillCharCount(byte* first, uint count, byte* value, RangeTag tag)
 	{
 		while (0u < count)
 		{
@@ -2618,29 +2622,29 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void AssignStringValue(eval_c8* target, eval_c8* value)
+	internal static void AssignStringValue(TextString* target, TextString* value)
 	{
-		ev(target, value);
+		CopyText(target, value);
 	}
 
 	/// <summary>
-	/// Looks up key in the map at offset 68 through eval_a, then assigns value to the result
-	/// through eval_c.
+	/// Looks up key in the map at offset 68 through GetOrAddValue, then assigns value to the result
+	/// through AssignText.
 	/// </summary>
-	internal static void SetEntry(eval_b7* owner, eval_c8* key, eval_c8* value)
+	internal static void SetEntry(Owner* owner, TextString* key, TextString* value)
 	{
-		eval_c(eval_a((eval_dx*)((byte*)owner + 68), key), value);
+		AssignText(GetOrAddValue((StringMap*)((byte*)owner + 68), key), value);
 	}
 
-	internal static eval_u.eval_a* TreeBeginConst(eval_u* tree, eval_u.eval_a* iterator)
+	internal static StringMapTree.ConstIterator* TreeBeginConst(StringMapTree* tree, StringMapTree.ConstIterator* iterator)
 	{
 		ConstructTreeConstIterator(iterator, *TreeLeftmostSlot(tree), tree);
-		eval_u.eval_a* result = iterator;
+		StringMapTree.ConstIterator* result = iterator;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TreeEmpty(eval_u* tree)
+	internal static bool TreeEmpty(StringMapTree* tree)
 	{
 		int empty;
 		if (TreeSize(tree) == 0u)
@@ -2655,148 +2659,148 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static eval_en* ConstructLock(eval_en* guard)
+	internal static LockGuard* ConstructLock(LockGuard* guard)
 	{
-		eval_a((eval_el*)guard);
+		InitializeCriticalSection((CriticalSection*)guard);
 		return guard;
 	}
 
-	internal static void DestroyLock(eval_en* guard)
+	internal static void DestroyLock(LockGuard* guard)
 	{
-		eval_d((eval_el*)guard);
+		DeleteCriticalSection((CriticalSection*)guard);
 	}
 
 	/// <summary>
 	/// EnterLock must be paired with LeaveLock on the same guard. The byte* argument is ignored.
 	/// </summary>
-	internal static void EnterLock(eval_en* guard, byte* unused)
+	internal static void EnterLock(LockGuard* guard, byte* unused)
 	{
-		eval_c((eval_el*)guard);
+		EnterCriticalSection((CriticalSection*)guard);
 	}
 
-	internal static void LeaveLock(eval_en* guard, byte* unused)
+	internal static void LeaveLock(LockGuard* guard, byte* unused)
 	{
-		eval_b((eval_el*)guard);
+		LeaveCriticalSection((CriticalSection*)guard);
 	}
 
-	internal static eval_b9* IteratorCategory(eval_b9* category, eval_y* iterator)
+	internal static IteratorCategoryTag* IteratorCategory(IteratorCategoryTag* category, CharIterator* iterator)
 	{
-		eval_b9* result = category;
+		IteratorCategoryTag* result = category;
 		return result;
 	}
 
-	internal static byte* DereferenceMutableCharIterator(eval_y* iterator)
+	internal static byte* DereferenceMutableCharIterator(CharIterator* iterator)
 	{
-		byte* result = DereferenceCharIterator((eval_f6*)iterator);
+		byte* result = DereferenceCharIterator((ConstCharIterator*)iterator);
 		return result;
 	}
 
-	internal static eval_y* IncrementMutableCharIterator(eval_y* iterator)
+	internal static CharIterator* IncrementMutableCharIterator(CharIterator* iterator)
 	{
-		IncrementCharIterator((eval_f6*)iterator);
-		eval_y* result = iterator;
+		IncrementCharIterator((ConstCharIterator*)iterator);
+		CharIterator* result = iterator;
 		return result;
 	}
 
-	internal static int MutableCharIteratorDistance(eval_y* left, eval_f6* right)
+	internal static int MutableCharIteratorDistance(CharIterator* left, ConstCharIterator* right)
 	{
-		int result = CharIteratorDistance((eval_f6*)left, right);
+		int result = CharIteratorDistance((ConstCharIterator*)left, right);
 		return result;
 	}
 
-	internal static eval_ba* InitializeDefaultSizes(eval_ba* target)
+	internal static SizePair* InitializeDefaultSizes(SizePair* target)
 	{
-		eval_a(target, 2048, 3584);
-		eval_ba* result = target;
+		StoreSizes(target, 2048, 3584);
+		SizePair* result = target;
 		return result;
 	}
 
-	internal static void DestroySetWrapper(eval_eb* wrapper)
+	internal static void DestroySetWrapper(SetWrapper* wrapper)
 	{
-		eval_e((eval_dz*)wrapper);
+		DestroyTree((StringSetTree*)wrapper);
 	}
 
 	/// <summary>
 	/// Converts through the system ANSI code page, where characters it cannot represent are
-	/// replaced. The buffer is freed as soon as eval_b returns, so target must not keep that
+	/// replaced. The buffer is freed as soon as AssignText returns, so target must not keep that
 	/// pointer.
 	/// </summary>
-	internal static void AssignManagedString(string value, eval_c8* target)
+	internal static void AssignManagedString(string value, TextString* target)
 	{
 		byte* text = (byte*)Marshal.StringToHGlobalAnsi(value).ToPointer();
-		eval_b(target, text);
+		AssignText(target, text);
 		IntPtr memory = new IntPtr(text);
 		Marshal.FreeHGlobal(memory);
 	}
 
-	internal static void DestroySet(eval_gd* set)
+	internal static void DestroySet(StringSet* set)
 	{
-		DestroySetTree((eval_ej*)set);
+		DestroySetTree((SetTree*)set);
 	}
 
-	internal static void DestroySetTree(eval_ej* tree)
+	internal static void DestroySetTree(SetTree* tree)
 	{
-		DestroySetTreeBase((eval_be*)tree);
+		DestroySetTreeBase((SetTreeBase*)tree);
 	}
 
-	internal static void DestroySetTreeBase(eval_be* tree)
+	internal static void DestroySetTreeBase(SetTreeBase* tree)
 	{
-		DestroySetNodeBase((eval_cx*)tree);
+		DestroySetNodeBase((SetNodeBase*)tree);
 	}
 
-	internal static void DestroySetNodeBase(eval_cx* tree)
+	internal static void DestroySetNodeBase(SetNodeBase* tree)
 	{
-		eval_a((eval_bg*)tree);
+		DestroySetValueBase((SetValueBase*)tree);
 	}
 
-	internal static eval_be.eval_a** NodeLeft(eval_be.eval_a* node)
+	internal static SetTreeBase.Node** NodeLeft(SetTreeBase.Node* node)
 	{
-		eval_be.eval_a** result = (eval_be.eval_a**)node;
+		SetTreeBase.Node** result = (SetTreeBase.Node**)node;
 		return result;
 	}
 
-	internal static eval_be.eval_a** NodeParent(eval_be.eval_a* node)
+	internal static SetTreeBase.Node** NodeParent(SetTreeBase.Node* node)
 	{
-		eval_be.eval_a** result = (eval_be.eval_a**)((byte*)node + 4);
+		SetTreeBase.Node** result = (SetTreeBase.Node**)((byte*)node + 4);
 		return result;
 	}
 
-	internal static eval_be.eval_a** NodeRight(eval_be.eval_a* node)
+	internal static SetTreeBase.Node** NodeRight(SetTreeBase.Node* node)
 	{
-		eval_be.eval_a** result = (eval_be.eval_a**)((byte*)node + 8);
+		SetTreeBase.Node** result = (SetTreeBase.Node**)((byte*)node + 8);
 		return result;
 	}
 
-	internal static eval_dz.eval_b* TreeBegin(eval_dz* tree, eval_dz.eval_b* iterator)
+	internal static StringSetTree.Iterator* TreeBegin(StringSetTree* tree, StringSetTree.Iterator* iterator)
 	{
 		ConstructTreeMutableIterator(iterator, *TreeLeftmostSlot(tree), tree);
-		eval_dz.eval_b* result = iterator;
+		StringSetTree.Iterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_dz.eval_b* TreeEnd(eval_dz* tree, eval_dz.eval_b* iterator)
+	internal static StringSetTree.Iterator* TreeEnd(StringSetTree* tree, StringSetTree.Iterator* iterator)
 	{
-		ConstructTreeMutableIterator(iterator, *(eval_be.eval_a**)((byte*)tree + 24), tree);
-		eval_dz.eval_b* result = iterator;
+		ConstructTreeMutableIterator(iterator, *(SetTreeBase.Node**)((byte*)tree + 24), tree);
+		StringSetTree.Iterator* result = iterator;
 		return result;
 	}
 
-	internal static void InitTree(eval_dz* tree)
+	internal static void InitTree(StringSetTree* tree)
 	{
-		*(eval_be.eval_a**)((byte*)tree + 24) = fr(tree);
-		*(sbyte*)NodeIsNil(*(eval_be.eval_a**)((byte*)tree + 24)) = 1;
-		*TreeRootSlot(tree) = *(eval_be.eval_a**)((byte*)tree + 24);
-		*TreeLeftmostSlot(tree) = *(eval_be.eval_a**)((byte*)tree + 24);
-		*TreeRightmostSlot(tree) = *(eval_be.eval_a**)((byte*)tree + 24);
+		*(SetTreeBase.Node**)((byte*)tree + 24) = BuyNode(tree);
+		*(sbyte*)NodeIsNil(*(SetTreeBase.Node**)((byte*)tree + 24)) = 1;
+		*TreeRootSlot(tree) = *(SetTreeBase.Node**)((byte*)tree + 24);
+		*TreeLeftmostSlot(tree) = *(SetTreeBase.Node**)((byte*)tree + 24);
+		*TreeRightmostSlot(tree) = *(SetTreeBase.Node**)((byte*)tree + 24);
 		*(int*)((byte*)tree + 28) = 0;
 	}
 
-	internal static void DeallocateNode(eval_ab* allocator, eval_be.eval_a* node, uint count)
+	internal static void DeallocateNode(SetNodeAllocator* allocator, SetTreeBase.Node* node, uint count)
 	{
-		eval_i((void*)node);
+		FreeMemory((void*)node);
 	}
 
-	internal static void DestroyNodePointer(eval_d2* allocator, eval_be.eval_a** slot)
+	internal static void DestroyNodePointer(SetNodeSlotAllocator* allocator, SetTreeBase.Node** slot)
 	{
 		DestroyNodeSlot(slot);
 	}
@@ -2805,51 +2809,51 @@ internal unsafe partial class Module1
 	/// A set node holds one 28-byte string after the 12 link bytes, so its color is at 40 and its
 	/// nil flag at 41. These offsets differ from the map node's 68 and 69 and must not be mixed.
 	/// </summary>
-	internal static byte* NodeIsNil(eval_be.eval_a* node)
+	internal static byte* NodeIsNil(SetTreeBase.Node* node)
 	{
 		byte* result = (byte*)node + 41;
 		return result;
 	}
 
-	internal static void ClearTree(eval_dz* tree)
+	internal static void ClearTree(StringSetTree* tree)
 	{
 		EraseSubtree(tree, *TreeRootSlot(tree));
-		*TreeRootSlot(tree) = *(eval_be.eval_a**)((byte*)tree + 24);
+		*TreeRootSlot(tree) = *(SetTreeBase.Node**)((byte*)tree + 24);
 		*(int*)((byte*)tree + 28) = 0;
-		*TreeLeftmostSlot(tree) = *(eval_be.eval_a**)((byte*)tree + 24);
-		*TreeRightmostSlot(tree) = *(eval_be.eval_a**)((byte*)tree + 24);
+		*TreeLeftmostSlot(tree) = *(SetTreeBase.Node**)((byte*)tree + 24);
+		*TreeRightmostSlot(tree) = *(SetTreeBase.Node**)((byte*)tree + 24);
 	}
 
-	internal static eval_be.eval_a** TreeLeftmostSlot(eval_dz* tree)
+	internal static SetTreeBase.Node** TreeLeftmostSlot(StringSetTree* tree)
 	{
-		eval_be.eval_a** result = NodeLeft(*(eval_be.eval_a**)((byte*)tree + 24));
+		SetTreeBase.Node** result = NodeLeft(*(SetTreeBase.Node**)((byte*)tree + 24));
 		return result;
 	}
 
-	internal static eval_be.eval_a** TreeRightmostSlot(eval_dz* tree)
+	internal static SetTreeBase.Node** TreeRightmostSlot(StringSetTree* tree)
 	{
-		eval_be.eval_a** result = NodeRight(*(eval_be.eval_a**)((byte*)tree + 24));
+		SetTreeBase.Node** result = NodeRight(*(SetTreeBase.Node**)((byte*)tree + 24));
 		return result;
 	}
 
-	internal static eval_be.eval_a** TreeRootSlot(eval_dz* tree)
+	internal static SetTreeBase.Node** TreeRootSlot(StringSetTree* tree)
 	{
-		eval_be.eval_a** result = NodeParent(*(eval_be.eval_a**)((byte*)tree + 24));
+		SetTreeBase.Node** result = NodeParent(*(SetTreeBase.Node**)((byte*)tree + 24));
 		return result;
 	}
 
-	internal static eval_dz.eval_b* ConstructTreeMutableIterator(eval_dz.eval_b* iterator, eval_be.eval_a* node, eval_dz* tree)
+	internal static StringSetTree.Iterator* ConstructTreeMutableIterator(StringSetTree.Iterator* iterator, SetTreeBase.Node* node, StringSetTree* tree)
 	{
-		ConstructTreeConstIterator((eval_dz.eval_a*)iterator, node, tree);
+		ConstructTreeConstIterator((StringSetTree.ConstIterator*)iterator, node, tree);
 		return iterator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TreeIteratorsEqual(eval_dz.eval_a* left, eval_dz.eval_a* right)
+	internal static bool TreeIteratorsEqual(StringSetTree.ConstIterator* left, StringSetTree.ConstIterator* right)
 	{
-		if (!HasIteratorContainer((eval_a8*)left) || !SameIteratorContainer((eval_a8*)left, (eval_a8*)right))
+		if (!HasIteratorContainer((IteratorBase*)left) || !SameIteratorContainer((IteratorBase*)left, (IteratorBase*)right))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		int equal;
 		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
@@ -2865,7 +2869,7 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TreeIteratorsDiffer(eval_dz.eval_a* left, eval_dz.eval_a* right)
+	internal static bool TreeIteratorsDiffer(StringSetTree.ConstIterator* left, StringSetTree.ConstIterator* right)
 	{
 		int differ;
 		if (!TreeIteratorsEqual(left, right))
@@ -2880,28 +2884,28 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static byte* NodeColor(eval_be.eval_a* node)
+	internal static byte* NodeColor(SetTreeBase.Node* node)
 	{
 		byte* result = (byte*)node + 40;
 		return result;
 	}
 
-	internal static void EraseSubtree(eval_dz* tree, eval_be.eval_a* node)
+	internal static void EraseSubtree(StringSetTree* tree, SetTreeBase.Node* node)
 	{
-		eval_be.eval_a* current = node;
+		SetTreeBase.Node* current = node;
 		while (*NodeIsNil(current) == 0)
 		{
 			EraseSubtree(tree, *NodeRight(current));
 			current = *NodeLeft(current);
-			DestroyNode((eval_ab*)((byte*)tree + 12), node);
-			DeallocateNode((eval_ab*)((byte*)tree + 12), node, 1u);
+			DestroyNode((SetNodeAllocator*)((byte*)tree + 12), node);
+			DeallocateNode((SetNodeAllocator*)((byte*)tree + 12), node, 1u);
 			node = current;
 		}
 	}
 
-	internal static void RotateLeft(eval_dz* tree, eval_be.eval_a* node)
+	internal static void RotateLeft(StringSetTree* tree, SetTreeBase.Node* node)
 	{
-		eval_be.eval_a* pivot = *NodeRight(node);
+		SetTreeBase.Node* pivot = *NodeRight(node);
 		*NodeRight(node) = *NodeLeft(pivot);
 		if (*NodeIsNil(*NodeLeft(pivot)) == 0)
 		{
@@ -2924,29 +2928,29 @@ internal unsafe partial class Module1
 		*NodeParent(node) = pivot;
 	}
 
-	internal static eval_be.eval_a* MaxNode(eval_be.eval_a* node)
+	internal static SetTreeBase.Node* MaxNode(SetTreeBase.Node* node)
 	{
 		while (*NodeIsNil(*NodeRight(node)) == 0)
 		{
 			node = *NodeRight(node);
 		}
-		eval_be.eval_a* result = node;
+		SetTreeBase.Node* result = node;
 		return result;
 	}
 
-	internal static eval_be.eval_a* MinNode(eval_be.eval_a* node)
+	internal static SetTreeBase.Node* MinNode(SetTreeBase.Node* node)
 	{
 		while (*NodeIsNil(*NodeLeft(node)) == 0)
 		{
 			node = *NodeLeft(node);
 		}
-		eval_be.eval_a* result = node;
+		SetTreeBase.Node* result = node;
 		return result;
 	}
 
-	internal static void RotateRight(eval_dz* tree, eval_be.eval_a* node)
+	internal static void RotateRight(StringSetTree* tree, SetTreeBase.Node* node)
 	{
-		eval_be.eval_a* pivot = *NodeLeft(node);
+		SetTreeBase.Node* pivot = *NodeLeft(node);
 		*NodeLeft(node) = *NodeRight(pivot);
 		if (*NodeIsNil(*NodeRight(pivot)) == 0)
 		{
@@ -2969,165 +2973,165 @@ internal unsafe partial class Module1
 		*NodeParent(node) = pivot;
 	}
 
-	internal static eval_be.eval_a* AllocateNode(eval_ab* allocator, uint count)
+	internal static SetTreeBase.Node* AllocateNode(SetNodeAllocator* allocator, uint count)
 	{
-		eval_be.eval_a* result = eval_a(count, (eval_be.eval_a*)null);
+		SetTreeBase.Node* result = Allocate(count, (SetTreeBase.Node*)null);
 		return result;
 	}
 
-	internal static void DestroyNode(eval_ab* allocator, eval_be.eval_a* node)
+	internal static void DestroyNode(SetNodeAllocator* allocator, SetTreeBase.Node* node)
 	{
 		DestroyNodeObject(node);
 	}
 
-	internal static void ConstructNodeSlot(eval_d2* allocator, eval_be.eval_a** slot, eval_be.eval_a** value)
+	internal static void ConstructNodeSlot(SetNodeSlotAllocator* allocator, SetTreeBase.Node** slot, SetTreeBase.Node** value)
 	{
 		CopyNodeSlot(slot, value);
 	}
 
-	internal static eval_dz.eval_a* ConstructTreeConstIterator(eval_dz.eval_a* iterator, eval_be.eval_a* node, eval_dz* tree)
+	internal static StringSetTree.ConstIterator* ConstructTreeConstIterator(StringSetTree.ConstIterator* iterator, SetTreeBase.Node* node, StringSetTree* tree)
 	{
-		InitSetIteratorOuter((eval_f2*)iterator);
-		*(eval_be.eval_a**)((byte*)iterator + 4) = node;
+		InitSetIteratorOuter((SetIteratorOuter*)iterator);
+		*(SetTreeBase.Node**)((byte*)iterator + 4) = node;
 		if (tree == null)
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		AdoptContainer((eval_a8*)iterator, (eval_eh*)tree);
+		AdoptContainer((IteratorBase*)iterator, (ContainerBase*)tree);
 		return iterator;
 	}
 
-	internal static eval_dz.eval_a* IncrementTreeIterator(eval_dz.eval_a* iterator)
+	internal static StringSetTree.ConstIterator* IncrementTreeIterator(StringSetTree.ConstIterator* iterator)
 	{
 		IncrementTreeIteratorCore(iterator);
-		eval_dz.eval_a* result = iterator;
+		StringSetTree.ConstIterator* result = iterator;
 		return result;
 	}
 
-	internal static eval_be.eval_a* TreeIteratorNode(eval_dz.eval_a* iterator)
+	internal static SetTreeBase.Node* TreeIteratorNode(StringSetTree.ConstIterator* iterator)
 	{
-		eval_be.eval_a* result = *(eval_be.eval_a**)((byte*)iterator + 4);
+		SetTreeBase.Node* result = *(SetTreeBase.Node**)((byte*)iterator + 4);
 		return result;
 	}
 
-	internal static eval_f2* InitSetIteratorOuter(eval_f2* iterator)
+	internal static SetIteratorOuter* InitSetIteratorOuter(SetIteratorOuter* iterator)
 	{
-		InitSetIteratorInner((eval_d6*)iterator);
+		InitSetIteratorInner((SetIteratorInner*)iterator);
 		return iterator;
 	}
 
-	internal static eval_d6* InitSetIteratorInner(eval_d6* iterator)
+	internal static SetIteratorInner* InitSetIteratorInner(SetIteratorInner* iterator)
 	{
-		ConstructIteratorBase((eval_a8*)iterator);
+		ConstructIteratorBase((IteratorBase*)iterator);
 		return iterator;
 	}
 
-	internal static void IncrementTreeIteratorCore(eval_dz.eval_a* iterator)
+	internal static void IncrementTreeIteratorCore(StringSetTree.ConstIterator* iterator)
 	{
-		if (!HasIteratorContainer((eval_a8*)iterator))
+		if (!HasIteratorContainer((IteratorBase*)iterator))
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		if (*NodeIsNil(*(eval_be.eval_a**)((byte*)iterator + 4)) != 0)
+		if (*NodeIsNil(*(SetTreeBase.Node**)((byte*)iterator + 4)) != 0)
 		{
-			eval_h();
+			InvalidParameter();
 		}
-		else if (*NodeIsNil(*NodeRight(*(eval_be.eval_a**)((byte*)iterator + 4))) == 0)
+		else if (*NodeIsNil(*NodeRight(*(SetTreeBase.Node**)((byte*)iterator + 4))) == 0)
 		{
-			*(eval_be.eval_a**)((byte*)iterator + 4) = MinNode(*NodeRight(*(eval_be.eval_a**)((byte*)iterator + 4)));
+			*(SetTreeBase.Node**)((byte*)iterator + 4) = MinNode(*NodeRight(*(SetTreeBase.Node**)((byte*)iterator + 4)));
 		}
 		else
 		{
-			eval_be.eval_a* parent;
+			SetTreeBase.Node* parent;
 			while (true)
 			{
-				parent = *NodeParent(*(eval_be.eval_a**)((byte*)iterator + 4));
-				if (*NodeIsNil(parent) != 0 || *(eval_be.eval_a**)((byte*)iterator + 4) != *NodeRight(parent))
+				parent = *NodeParent(*(SetTreeBase.Node**)((byte*)iterator + 4));
+				if (*NodeIsNil(parent) != 0 || *(SetTreeBase.Node**)((byte*)iterator + 4) != *NodeRight(parent))
 				{
 					break;
 				}
-				*(eval_be.eval_a**)((byte*)iterator + 4) = parent;
+				*(SetTreeBase.Node**)((byte*)iterator + 4) = parent;
 			}
-			*(eval_be.eval_a**)((byte*)iterator + 4) = parent;
+			*(SetTreeBase.Node**)((byte*)iterator + 4) = parent;
 		}
 	}
 
-	internal static void DestroyNodeSlot(eval_be.eval_a** slot)
+	internal static void DestroyNodeSlot(SetTreeBase.Node** slot)
 	{
 	}
 
-	internal static eval_d2* ConstructNodeSlotAllocator(eval_d2* allocator, eval_ey* other)
-	{
-		return allocator;
-	}
-
-	internal static eval_ab* ConstructNodeAllocator(eval_ab* allocator, eval_ey* other)
+	internal static SetNodeSlotAllocator* ConstructNodeSlotAllocator(SetNodeSlotAllocator* allocator, StringAllocator* other)
 	{
 		return allocator;
 	}
 
-	internal static void DestroyNodeObject(eval_be.eval_a* node)
+	internal static SetNodeAllocator* ConstructNodeAllocator(SetNodeAllocator* allocator, StringAllocator* other)
+	{
+		return allocator;
+	}
+
+	internal static void DestroyNodeObject(SetTreeBase.Node* node)
 	{
 		DeleteNode(node, 0u);
 	}
 
-	internal static void CopyNodeSlot(eval_be.eval_a** target, eval_be.eval_a** source)
+	internal static void CopyNodeSlot(SetTreeBase.Node** target, SetTreeBase.Node** source)
 	{
-		eval_be.eval_a** slot = (eval_be.eval_a**)PlacementNew(4u, target);
+		SetTreeBase.Node** slot = (SetTreeBase.Node**)PlacementNew(4u, target);
 		if (slot != null)
 		{
 			*slot = *source;
 		}
 	}
 
-	internal static void* DeleteNode(eval_be.eval_a* node, uint flags)
+	internal static void* DeleteNode(SetTreeBase.Node* node, uint flags)
 	{
 		DestroyNodeValue(node);
 		if ((flags & 1u) != 0u)
 		{
-			eval_i((void*)node);
+			FreeMemory((void*)node);
 		}
 		void* result = node;
 		return result;
 	}
 
-	internal static void DestroyNodeValue(eval_be.eval_a* node)
+	internal static void DestroyNodeValue(SetTreeBase.Node* node)
 	{
-		fu((eval_c8*)((byte*)node + 12));
+		DestroyText((TextString*)((byte*)node + 12));
 	}
 
 	internal static uint FormatSystemMessage(uint flags, void* source, uint messageId, uint languageId, byte* buffer, uint size, byte** arguments)
 	{
-		uint result = eval_a(flags, source, messageId, languageId, buffer, size, arguments);
+		uint result = FormatMessage(flags, source, messageId, languageId, buffer, size, arguments);
 		return result;
 	}
 
-	internal static int LocalTime(aj* target, long* time)
+	internal static int LocalTime(TimeParts* target, long* time)
 	{
-		int result = eval_a(target, time);
+		int result = GetLocalTimeParts(target, time);
 		return result;
 	}
 
 	internal static long CurrentTime(long* time)
 	{
-		long result = eval_a(time);
+		long result = GetTime(time);
 		return result;
 	}
 
 	internal static void StoreInitialValue()
 	{
-		eval_ua = eval_vg;
+		storedValue = initialValue;
 	}
 
 	/// <summary>
-	/// True when both bytes give the same eval_c value, the same per-byte test that FindNoCase
+	/// True when both bytes give the same FoldCase value, the same per-byte test that FindNoCase
 	/// applies.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool CharsEqualNoCase(byte left, byte right)
 	{
 		int equal;
-		if (eval_c((int)left) == eval_c((int)right))
+		if (FoldCase((int)left) == FoldCase((int)right))
 		{
 			equal = 1;
 		}
@@ -3254,105 +3258,105 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Same checks as TextIteratorsEqual; returns left minus right in bytes.
 	/// </summary>
-	internal static int TextIteratorDistance(eval_x* left, eval_x* right)
+	internal static int TextIteratorDistance(ConstTextIterator* left, ConstTextIterator* right)
 	{
-		if (*(int*)left != -4 && (!HasTextContainer((eval_cz*)left) || !SameTextContainer((eval_cz*)left, (eval_cz*)right)))
+		if (*(int*)left != -4 && (!HasTextContainer((TextIteratorBase*)left) || !SameTextContainer((TextIteratorBase*)left, (TextIteratorBase*)right)))
 		{
-			eval_h();
+			InvalidParameter();
 		}
 		int result = *(int*)((byte*)left + 4) - *(int*)((byte*)right + 4);
 		return result;
 	}
 
-	internal static byte* UncheckedTextIterator(eval_bs* iterator)
+	internal static byte* UncheckedTextIterator(TextIterator* iterator)
 	{
 		byte* result;
-		eval_v tag = default(eval_v);
+		UncheckedTag tag = default(UncheckedTag);
 		result = UncheckedTextIterator(iterator, tag);
 		return result;
 	}
 
-	internal static eval_b9* IteratorCategory(eval_b9* category, eval_bs* first, eval_bs* last)
+	internal static IteratorCategoryTag* IteratorCategory(IteratorCategoryTag* category, TextIterator* first, TextIterator* last)
 	{
-		eval_b9* result = category;
+		IteratorCategoryTag* result = category;
 		return result;
 	}
 
-	internal static byte* UncheckedTextIterator(eval_x* iterator)
+	internal static byte* UncheckedTextIterator(ConstTextIterator* iterator)
 	{
 		byte* result;
-		eval_v tag = default(eval_v);
+		UncheckedTag tag = default(UncheckedTag);
 		result = UncheckedTextIterator(iterator, tag);
 		return result;
 	}
 
-	internal static int* NoTextIteratorTag(eval_x iterator)
+	internal static int* NoTextIteratorTag(ConstTextIterator iterator)
 	{
 		int* result = null;
 		return result;
 	}
 
-	internal static void SetTextIteratorPointer(eval_x* iterator, byte** pointer)
+	internal static void SetTextIteratorPointer(ConstTextIterator* iterator, byte** pointer)
 	{
 		SetTextIteratorPointer(iterator, *pointer);
 	}
 
-	internal static void SetTextIteratorPointer(eval_x* iterator, byte* pointer)
+	internal static void SetTextIteratorPointer(ConstTextIterator* iterator, byte* pointer)
 	{
 		*(byte**)((byte*)iterator + 4) = pointer;
 	}
 
-	internal static eval_bs* AdvanceMutableTextIterator(eval_bs* iterator, int offset)
+	internal static TextIterator* AdvanceMutableTextIterator(TextIterator* iterator, int offset)
 	{
-		eval_a((eval_x*)iterator, offset);
-		eval_bs* result = iterator;
+		AdvanceTextIterator((ConstTextIterator*)iterator, offset);
+		TextIterator* result = iterator;
 		return result;
 	}
 
-	internal static byte* UncheckedTextIterator(eval_bs* iterator, eval_v tag)
-	{
-		byte* result = TextIteratorPointer(iterator);
-		return result;
-	}
-
-	internal static byte* UncheckedTextIterator(eval_x* iterator, eval_v tag)
+	internal static byte* UncheckedTextIterator(TextIterator* iterator, UncheckedTag tag)
 	{
 		byte* result = TextIteratorPointer(iterator);
 		return result;
 	}
 
-	internal static byte* TextIteratorPointer(eval_x* iterator)
+	internal static byte* UncheckedTextIterator(ConstTextIterator* iterator, UncheckedTag tag)
+	{
+		byte* result = TextIteratorPointer(iterator);
+		return result;
+	}
+
+	internal static byte* TextIteratorPointer(ConstTextIterator* iterator)
 	{
 		byte* result = *(byte**)((byte*)iterator + 4);
 		return result;
 	}
 
-	internal static byte* TextIteratorPointer(eval_bs* iterator)
+	internal static byte* TextIteratorPointer(TextIterator* iterator)
 	{
 		byte* result = *(byte**)((byte*)iterator + 4);
 		return result;
 	}
 
-	internal static eval_b9* DistanceCategory(eval_b9* category, byte** pointer)
+	internal static IteratorCategoryTag* DistanceCategory(IteratorCategoryTag* category, byte** pointer)
 	{
-		eval_b9* result = category;
+		IteratorCategoryTag* result = category;
 		return result;
 	}
 
-	internal static void AddDistance(byte* first, byte* last, int* distance, eval_b9 category)
+	internal static void AddDistance(byte* first, byte* last, int* distance, IteratorCategoryTag category)
 	{
 		*distance = (int)(*distance + (last - first));
 	}
 
 	/// <summary>
-	/// True when eval_w6 is uint.MaxValue, or when eval_w0 is anything but uint.MaxValue. Otherwise
-	/// it is true unless eval_w6 is 0 or 1.
+	/// True when nativeEntryState is uint.MaxValue, or when nativeEntryOwner is anything but
+	/// uint.MaxValue. Otherwise it is true unless nativeEntryState is 0 or 1.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsStartupPending()
 	{
 		int isSet;
-		if (eval_w6 == uint.MaxValue)
+		if (nativeEntryState == uint.MaxValue)
 		{
 			isSet = 0;
 		}
@@ -3364,12 +3368,12 @@ internal unsafe partial class Module1
 		{
 			return true;
 		}
-		if (eval_w0 != uint.MaxValue)
+		if (nativeEntryOwner != uint.MaxValue)
 		{
 			return true;
 		}
 		int result;
-		if (eval_w6 != 1u && eval_w6 != 0u)
+		if (nativeEntryState != 1u && nativeEntryState != 0u)
 		{
 			result = 1;
 		}
@@ -3387,14 +3391,14 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// True when eval_al() holds and eval_wc is false, or when eval_ak() holds, eval_we is false
-	/// and eval_w3 is zero.
+	/// True when HasProcessInitialization() holds and processInitialized is false, or when
+	/// HasNativeInitializers() holds, nativeInitialized is false and nativeStartupState is zero.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldRunNativeInitialization()
 	{
 		int result;
-		if ((eval_al() && !eval_wc) || (eval_ak() && !eval_we && (int)eval_w3 == 0))
+		if ((HasProcessInitialization() && !processInitialized) || (HasNativeInitializers() && !nativeInitialized && (int)nativeStartupState == 0))
 		{
 			result = 1;
 		}
@@ -3422,58 +3426,58 @@ internal unsafe partial class Module1
 
 	internal static void ResetDomainState()
 	{
-		domainInitState = default(eval_as.eval_a);
+		domainInitState = default(Initialization.State);
 	}
 
 	internal static void ResetProcessState()
 	{
-		processInitState = default(eval_as.eval_a);
+		processInitState = default(Initialization.State);
 	}
 
 	internal static void ResetModuleState()
 	{
-		moduleInitState = default(eval_as.eval_a);
+		moduleInitState = default(Initialization.State);
 	}
 
 	internal static void ResetNativeState()
 	{
-		nativeInitState = default(eval_as.eval_a);
+		nativeInitState = default(Initialization.State);
 	}
 
-	internal static void InitializeDefaultDomain(eval_e7* support)
+	internal static void InitializeDefaultDomain(LanguageSupport* support)
 	{
-		SetMessage((eval_fm*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		eval_ai();
+		SetMessage((MessageHolder*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		InitializePerProcess();
 	}
 
 	[DebuggerStepThrough]
-	internal static void RegisterUnload(eval_e7* support)
+	internal static void RegisterUnload(LanguageSupport* support)
 	{
-		SetMessage((eval_fm*)support, "The C++ module failed to load during registration for the unload events.\n");
-		eval_a(new EventHandler(OnDomainUnload));
+		SetMessage((MessageHolder*)support, "The C++ module failed to load during registration for the unload events.\n");
+		RegisterUnloadHandler(new EventHandler(OnDomainUnload));
 	}
 
 	internal static void Cleanup()
 	{
-		eval_m();
+		RunQuickExitList();
 	}
 
 	/// <summary>
 	/// Clears the flags that ShouldRunNativeInitialization tests, so a later check asks for
-	/// initialization again. eval_w3 is reset only after eval_c has run, and only when eval_wi was
-	/// set.
+	/// initialization again. nativeStartupState is reset only after TerminateNative has run, and
+	/// only when nativeInitializedAtStart was set.
 	/// </summary>
 	internal static int UninitializeNative(void* cookie)
 	{
-		eval_p();
-		eval_wc = false;
-		if (eval_wi)
+		RunExitList();
+		processInitialized = false;
+		if (nativeInitializedAtStart)
 		{
-			eval_c();
-			eval_w3 = default(eval_cv);
-			eval_wi = false;
+			TerminateNative();
+			nativeStartupState = default(NativeStartupState);
+			nativeInitializedAtStart = false;
 		}
-		eval_we = false;
+		nativeInitialized = false;
 		return 0;
 	}
 
@@ -3489,53 +3493,54 @@ internal unsafe partial class Module1
 		// only the first caller through, even when unload is raised twice or on several threads.
 		if (isModuleInitialized != 0 && Interlocked.Exchange(ref exitStarted, 1) == 0)
 		{
-			// The decrement result is taken before eval_m runs, so the eval_z decision belongs to
-			// this call. Only the caller that brings the count to zero runs eval_z.
-			bool lastUser = Interlocked.Decrement(ref eval_wf) == 0;
-			eval_m();
+			// The decrement result is taken before RunQuickExitList runs, so the
+			// UninitializeForLastUser decision belongs to this call. Only the caller that brings
+			// the count to zero runs UninitializeForLastUser.
+			bool lastUser = Interlocked.Decrement(ref userCount) == 0;
+			RunQuickExitList();
 			if (lastUser)
 			{
-				eval_z();
+				UninitializeForLastUser();
 			}
 		}
 	}
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void CleanupAfterFailure(eval_e7* support, Exception exception)
+	internal static void CleanupAfterFailure(LanguageSupport* support, Exception exception)
 	{
 		try
 		{
-			bool lastUser = Interlocked.Decrement(ref eval_wf) == 0;
+			bool lastUser = Interlocked.Decrement(ref userCount) == 0;
 			Cleanup();
 			if (lastUser)
 			{
-				eval_z();
+				UninitializeForLastUser();
 			}
 		}
 		catch (Exception inner)
 		{
-			eval_a(exception, inner);
+			ThrowNestedLoadException(exception, inner);
 		}
 		catch
 		{
-			eval_a(exception, (Exception)null);
+			ThrowNestedLoadException(exception, (Exception)null);
 		}
 	}
 
 	/// <summary>
 	/// Loads the module. The message is set before each stage so that a failure reports the last
-	/// stage reached. The user count in eval_wf is raised only inside a finally block.
+	/// stage reached. The user count in userCount is raised only inside a finally block.
 	/// </summary>
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void Initialize(eval_e7* support)
+	internal static void Initialize(LanguageSupport* support)
 	{
 		bool countIncremented = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetMessage((eval_fm*)support, "The C++ module failed to load.\n");
+			SetMessage((MessageHolder*)support, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			// The work sits in the finally of an empty try, which a thread abort does not
 			// interrupt. The increment and countIncremented are therefore set together or not at
@@ -3545,10 +3550,10 @@ internal unsafe partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref eval_wf);
+				Interlocked.Increment(ref userCount);
 				countIncremented = true;
 			}
-			eval_d(support);
+			InitializeStages(support);
 		}
 		catch (Exception exception)
 		{
@@ -3558,7 +3563,7 @@ internal unsafe partial class Module1
 				CleanupAfterFailure(support, exception);
 			}
 			// The report carries the message of the last stage that started.
-			eval_a(GetMessage((eval_fm*)support), exception);
+			ThrowLoadException(GetMessage((MessageHolder*)support), exception);
 		}
 		catch
 		{
@@ -3566,23 +3571,23 @@ internal unsafe partial class Module1
 			{
 				CleanupAfterFailure(support, null);
 			}
-			eval_a(GetMessage((eval_fm*)support), (Exception)null);
+			ThrowLoadException(GetMessage((MessageHolder*)support), (Exception)null);
 		}
 	}
 
-	internal static eval_e7* ConstructLanguageSupport(eval_e7* support)
+	internal static LanguageSupport* ConstructLanguageSupport(LanguageSupport* support)
 	{
-		ConstructMessageHandle((eval_fm*)support);
+		ConstructMessageHandle((MessageHolder*)support);
 		return support;
 	}
 
-	internal static void DestroyLanguageSupport(eval_e7* support)
+	internal static void DestroyLanguageSupport(LanguageSupport* support)
 	{
-		FreeMessageHandle((eval_fm*)support);
+		FreeMessageHandle((MessageHolder*)support);
 	}
 
 	[DebuggerStepThrough]
-	internal static eval_fm* ConstructMessageHandle(eval_fm* holder)
+	internal static MessageHolder* ConstructMessageHandle(MessageHolder* holder)
 	{
 		// GCHandle.Alloc(null) makes a normal handle with no target yet; SetMessage supplies the
 		// target later. The handle stays allocated until FreeMessageHandle runs.
@@ -3596,7 +3601,7 @@ internal unsafe partial class Module1
 	/// freed.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal static void FreeMessageHandle(eval_fm* holder)
+	internal static void FreeMessageHandle(MessageHolder* holder)
 	{
 		IntPtr pointer = new IntPtr(*(void**)holder);
 		GCHandle handle = (GCHandle)pointer;
@@ -3605,7 +3610,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static eval_fm* SetMessage(eval_fm* holder, string message)
+	internal static MessageHolder* SetMessage(MessageHolder* holder, string message)
 	{
 		IntPtr pointer = new IntPtr(*(void**)holder);
 		GCHandle handle = (GCHandle)pointer;
@@ -3613,7 +3618,7 @@ internal unsafe partial class Module1
 		return holder;
 	}
 
-	internal static string GetMessage(eval_fm* holder)
+	internal static string GetMessage(MessageHolder* holder)
 	{
 		IntPtr pointer = new IntPtr(*(void**)holder);
 		GCHandle handle = (GCHandle)pointer;
@@ -3639,7 +3644,7 @@ internal unsafe partial class Module1
 	internal static bool HasModuleLock()
 	{
 		int result;
-		if (eval_x() == null)
+		if (GetModuleLockObject() == null)
 		{
 			result = 0;
 		}
@@ -3661,7 +3666,7 @@ internal unsafe partial class Module1
 		{
 			object lockObject = new object();
 			lockHandle = null;
-			eval_a(lockObject);
+			SetModuleLockObject(lockObject);
 			lockCount = 0;
 		}
 		lockCount++;
@@ -3676,7 +3681,7 @@ internal unsafe partial class Module1
 		bool entered = false;
 		if (HasModuleLock())
 		{
-			Monitor.Enter(eval_x());
+			Monitor.Enter(GetModuleLockObject());
 			entered = true;
 		}
 		return entered;
@@ -3689,7 +3694,7 @@ internal unsafe partial class Module1
 		bool exited = false;
 		if (HasModuleLock())
 		{
-			Monitor.Exit(eval_x());
+			Monitor.Exit(GetModuleLockObject());
 			exited = true;
 		}
 		return exited;
@@ -3704,7 +3709,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// eval_w runs only when the count returns to exactly zero.
+	/// FreeModuleLockObject runs only when the count returns to exactly zero.
 	/// </summary>
 	[DebuggerStepThrough]
 	internal static void ReleaseModuleLockReference()
@@ -3712,7 +3717,7 @@ internal unsafe partial class Module1
 		lockCount--;
 		if (lockCount == 0)
 		{
-			eval_w();
+			FreeModuleLockObject();
 		}
 	}
 
@@ -3728,9 +3733,9 @@ internal unsafe partial class Module1
 		if (AddModuleLockReference() == expected)
 		{
 			IntPtr memory = Marshal.AllocHGlobal(128);
-			eval_wq = (delegate*<void>*)eval_b(memory.ToPointer());
-			eval_wr = eval_wq;
-			eval_wo = 32u;
+			quickExitList = (delegate*<void>*)EncodePointer(memory.ToPointer());
+			quickExitListCursor = quickExitList;
+			quickExitListCapacity = 32u;
 			result = 1;
 		}
 		return result;
@@ -3747,7 +3752,7 @@ internal unsafe partial class Module1
 		if (AddModuleLockReference() == expected)
 		{
 			IntPtr memory = Marshal.AllocHGlobal(128);
-			exitList = (delegate*<void>*)eval_b(memory.ToPointer());
+			exitList = (delegate*<void>*)EncodePointer(memory.ToPointer());
 			exitListCursor = exitList;
 			exitListCapacity = 32u;
 		}
@@ -3755,12 +3760,12 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// The module that defines eval_bq, used by ResolveFunctionPointer to resolve tokens.
+	/// The module that defines ThisModule, used by ResolveFunctionPointer to resolve tokens.
 	/// </summary>
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetCurrentModuleHandle()
 	{
-		return typeof(eval_bq).Module.ModuleHandle;
+		return typeof(ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 28)]
 [NativeCppClass]
-internal struct eval_c8
+internal struct TextString
 {
 }
 
@@ -15,7 +15,7 @@ internal struct eval_c8
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 56)]
 [NativeCppClass]
-internal struct eval_aa
+internal struct StringPair
 {
 }
 
@@ -24,61 +24,62 @@ internal struct eval_aa
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
-internal struct eval_am
+internal struct CharVector
 {
 }
 
 /// <summary>
-/// A string vector, laid out as eval_am with 28-byte elements.
+/// A string vector, laid out as CharVector with 28-byte elements.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
-internal struct eval_ck
+internal struct StringVector
 {
 }
 
 /// <summary>
-/// A string map tree: proxy at 0, comparer at 8, node allocator at 12, allocator at 20, head node at 24, count at 28.
+/// A string map tree: proxy at 0, comparer at 8, node allocator at 12, allocator at 20, head node
+/// at 24, count at 28.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_u
+internal struct StringMapTree
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct eval_a
+	internal struct ConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct eval_b
+	internal struct Iterator
 	{
 	}
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_dx
+internal struct StringMap
 {
 }
 
 /// <summary>
-/// A string set tree, laid out as eval_u.
+/// A string set tree, laid out as StringMapTree.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_dz
+internal struct StringSetTree
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct eval_a
+	internal struct ConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct eval_b
+	internal struct Iterator
 	{
 	}
 }
@@ -88,37 +89,37 @@ internal struct eval_dz
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct eval_f6
+internal struct ConstCharIterator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct eval_y
+internal struct CharIterator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct eval_af
+internal struct ConstStringListIterator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct eval_ay
+internal struct StringListIterator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct eval_x
+internal struct ConstTextIterator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct eval_bs
+internal struct TextIterator
 {
 }
 
@@ -127,73 +128,73 @@ internal struct eval_bs
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_q
+internal struct ContainerProxy
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_eh
+internal struct ContainerBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_a8
+internal struct IteratorBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_cz
+internal struct TextIteratorBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_c3
+internal struct CharIteratorOuter
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_ct
+internal struct CharIteratorInner
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_e9
+internal struct TreeIteratorOuter
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_j
+internal struct TreeIteratorInner
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_e0
+internal struct StringListIteratorOuter
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_dg
+internal struct StringListIteratorInner
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_f2
+internal struct SetIteratorOuter
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_d6
+internal struct SetIteratorInner
 {
 }
 
@@ -202,110 +203,112 @@ internal struct eval_d6
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
-internal struct eval_m
+internal struct Table
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
-internal struct eval_b8
+internal struct VectorValueBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_bw
+internal struct MapHolder
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_a5
+internal struct TreeBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_eg
+internal struct TreeAllocBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_ca
+internal struct TreeValueBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_di
+internal struct TreeNodeBase
 {
 	/// <summary>
-	/// A map node: left at 0, parent at 4, right at 8, pair at 12, colour at 68 (0 red, 1 black), nil flag at 69.
+	/// A map node: left at 0, parent at 4, right at 8, pair at 12, colour at 68 (0 red, 1 black),
+	/// nil flag at 69.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 72)]
 	[NativeCppClass]
-	internal struct eval_a
+	internal struct Node
 	{
 	}
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_eb
+internal struct SetWrapper
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_gd
+internal struct StringSet
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_ej
+internal struct SetTree
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_be
+internal struct SetTreeBase
 {
 	/// <summary>
 	/// A set node: links as in the map node, string at 12, colour at 40, nil flag at 41.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 44)]
 	[NativeCppClass]
-	internal struct eval_a
+	internal struct Node
 	{
 	}
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_cx
+internal struct SetNodeBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_bg
+internal struct SetValueBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]
-internal struct eval_ex
+internal struct SetHolder
 {
 }
 
 /// <summary>
-/// A record: number (ushort) at 144, name at 148, first text at 176, second text at 204, total (int) at 304.
+/// A record: number (ushort) at 144, name at 148, first text at 176, second text at 204, total
+/// (int) at 304.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 308)]
 [NativeCppClass]
-internal struct eval_dv
+internal struct Record
 {
 }
 
@@ -314,7 +317,7 @@ internal struct eval_dv
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [NativeCppClass]
-internal struct eval_cr
+internal struct Item
 {
 }
 
@@ -323,7 +326,7 @@ internal struct eval_cr
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 100)]
 [NativeCppClass]
-internal struct eval_b7
+internal struct Owner
 {
 }
 
@@ -332,13 +335,13 @@ internal struct eval_b7
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
-internal struct eval_el
+internal struct CriticalSection
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
-internal struct eval_en
+internal struct LockGuard
 {
 }
 
@@ -347,13 +350,13 @@ internal struct eval_en
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_e7
+internal struct LanguageSupport
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
-internal struct eval_fm
+internal struct MessageHolder
 {
 }
 
@@ -362,7 +365,7 @@ internal struct eval_fm
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 [NativeCppClass]
-internal struct eval_bf
+internal struct SystemTime
 {
 }
 
@@ -371,7 +374,7 @@ internal struct eval_bf
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 36)]
 [NativeCppClass]
-internal struct aj
+internal struct TimeParts
 {
 }
 
@@ -386,7 +389,7 @@ internal struct eval_dw
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct eval_ba
+internal struct SizePair
 {
 }
 
@@ -395,109 +398,109 @@ internal struct eval_ba
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_de
+internal struct CharAllocator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_ey
+internal struct StringAllocator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_du
+internal struct NodeAllocatorBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_z
+internal struct NodeAllocator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_ag
+internal struct NodeSlotAllocator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_d8
+internal struct ProxyAllocator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_ab
+internal struct SetNodeAllocator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_d2
+internal struct SetNodeSlotAllocator
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_f0
+internal struct KeyComparer
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_b9
+internal struct IteratorCategoryTag
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_ac
+internal struct ScalarPointerTag
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_bp
+internal struct RangeTag
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_g
+internal struct NonscalarPointerTag
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_fc
+internal struct ScalarValueTag
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_f4
+internal struct NonscalarValueTag
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_az
+internal struct PointerReadTag
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_fu
+internal struct StringCategoryTag
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
-internal struct eval_v
+internal struct UncheckedTag
 {
 }
 
@@ -588,9 +591,9 @@ internal struct ak
 {
 }
 
-internal struct eval_as
+internal struct Initialization
 {
-	internal enum eval_a
+	internal enum State
 	{
 	}
 }
@@ -598,13 +601,13 @@ internal struct eval_as
 /// <summary>
 /// 0 means not initialized.
 /// </summary>
-internal enum eval_cv
+internal enum NativeStartupState
 {
 }
 
 /// <summary>
 /// A class of this module: GetCurrentModuleHandle takes its Module.
 /// </summary>
-internal class eval_bq
+internal class ThisModule
 {
 }

@@ -9,21 +9,21 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A block of size bytes; a size of 0 still gives a block of its own.
 	/// </summary>
-	public static unsafe partial void* c(uint p0)
+	public static unsafe partial void* AllocateMemory(uint size)
 	{
-		void* result = Marshal.AllocHGlobal((IntPtr)(void*)(p0 == 0u ? 1u : p0)).ToPointer();
+		void* result = Marshal.AllocHGlobal((IntPtr)(void*)(size == 0u ? 1u : size)).ToPointer();
 		return result;
 	}
 
-	public static unsafe partial void eval_i(void* p0)
+	public static unsafe partial void FreeMemory(void* block)
 	{
-		Marshal.FreeHGlobal(new IntPtr(p0));
+		Marshal.FreeHGlobal(new IntPtr(block));
 	}
 
 	/// <summary>
 	/// The invalid-parameter handler: the call that found the fault does not go on.
 	/// </summary>
-	public static partial void eval_h()
+	public static partial void InvalidParameter()
 	{
 		throw new ArgumentException("Invalid parameter passed to a C runtime function.");
 	}
@@ -31,29 +31,30 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Folds 'A' to 'Z' to 'a' to 'z'; every other value is returned unchanged.
 	/// </summary>
-	public static partial int eval_c(int p0)
+	public static partial int FoldCase(int value)
 	{
-		int result = p0;
-		if (p0 >= 65 && p0 <= 90)
+		int result = value;
+		if (value >= 65 && value <= 90)
 		{
-			result = p0 + 32;
+			result = value + 32;
 		}
 		return result;
 	}
 
 	/// <summary>
-	/// The first place where the zero-terminated p1 occurs in p0, or null. An empty p1 is found at p0.
+	/// The first place where the zero-terminated pattern occurs in text, or null. An empty pattern
+	/// is found at text.
 	/// </summary>
-	public static unsafe partial byte* eval_b(byte* p0, byte* p1)
+	public static unsafe partial byte* FindSubstring(byte* text, byte* pattern)
 	{
-		for (byte* start = p0; ; start = start + 1)
+		for (byte* start = text; ; start = start + 1)
 		{
 			uint length = 0u;
-			while (p1[length] != 0 && start[length] == p1[length])
+			while (pattern[length] != 0 && start[length] == pattern[length])
 			{
 				length = length + 1u;
 			}
-			if (p1[length] == 0)
+			if (pattern[length] == 0)
 			{
 				return start;
 			}
@@ -65,58 +66,58 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Checked copy of p3 bytes from p2 into p0, which holds p1 bytes. A count past the destination
-	/// size zeroes the destination and goes to eval_h.
+	/// Checked copy of count bytes from source into destination, which holds destinationSize bytes.
+	/// A count past the destination size zeroes the destination and goes to InvalidParameter.
 	/// </summary>
-	public static unsafe partial int eval_a(void* p0, uint p1, void* p2, uint p3)
+	public static unsafe partial int CopyMemoryChecked(void* destination, uint destinationSize, void* source, uint count)
 	{
-		if (p3 > p1)
+		if (count > destinationSize)
 		{
-			for (uint index = 0u; index < p1; index++)
+			for (uint index = 0u; index < destinationSize; index++)
 			{
-				((byte*)p0)[index] = 0;
+				((byte*)destination)[index] = 0;
 			}
-			eval_h();
+			InvalidParameter();
 		}
-		Buffer.MemoryCopy(p2, p0, p1, p3);
+		Buffer.MemoryCopy(source, destination, destinationSize, count);
 		return 0;
 	}
 
 	/// <summary>
 	/// Pointer encoding: this build keeps pointers as they are.
 	/// </summary>
-	public static unsafe partial void* eval_b(void* p0)
+	public static unsafe partial void* EncodePointer(void* pointer)
 	{
-		void* result = p0;
+		void* result = pointer;
 		return result;
 	}
 
 	/// <summary>
-	/// Seconds since 1970 UTC, also stored at p0 when p0 is not null.
+	/// Seconds since 1970 UTC, also stored at time when time is not null.
 	/// </summary>
-	public static unsafe partial long eval_a(long* p0)
+	public static unsafe partial long GetTime(long* time)
 	{
 		long result = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		if (p0 != null)
+		if (time != null)
 		{
-			*p0 = result;
+			*time = result;
 		}
 		return result;
 	}
 
 	/// <summary>
-	/// Splits the seconds at p1 into local time parts at p0: seconds, minutes, hours, day of month
-	/// (1-31), month (0-11), years since 1900, weekday (0 is Sunday), day of year (0-365) and the
-	/// daylight flag. Returns 22 when either pointer is null, else 0.
+	/// Splits the seconds at time into local time parts at target: seconds, minutes, hours, day of
+	/// month (1-31), month (0-11), years since 1900, weekday (0 is Sunday), day of year (0-365) and
+	/// the daylight flag. Returns 22 when either pointer is null, else 0.
 	/// </summary>
-	public static unsafe partial int eval_a(aj* p0, long* p1)
+	public static unsafe partial int GetLocalTimeParts(TimeParts* target, long* time)
 	{
-		if (p0 == null || p1 == null)
+		if (target == null || time == null)
 		{
 			return 22;
 		}
-		DateTime local = DateTimeOffset.FromUnixTimeSeconds(*p1).LocalDateTime;
-		int* parts = (int*)p0;
+		DateTime local = DateTimeOffset.FromUnixTimeSeconds(*time).LocalDateTime;
+		int* parts = (int*)target;
 		parts[0] = local.Second;
 		parts[1] = local.Minute;
 		parts[2] = local.Hour;

@@ -9,99 +9,99 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Constructs an empty string.
 	/// </summary>
-	public static unsafe partial eval_c8* fm(eval_c8* p0)
+	public static unsafe partial TextString* ConstructText(TextString* text)
 	{
-		*(int*)p0 = 0;
-		*(byte**)((byte*)p0 + 4) = (byte*)c(1u);
-		**(byte**)((byte*)p0 + 4) = 0;
-		*(uint*)((byte*)p0 + 20) = 0u;
-		*(uint*)((byte*)p0 + 24) = 0u;
-		return p0;
+		*(int*)text = 0;
+		*(byte**)((byte*)text + 4) = (byte*)AllocateMemory(1u);
+		**(byte**)((byte*)text + 4) = 0;
+		*(uint*)((byte*)text + 20) = 0u;
+		*(uint*)((byte*)text + 24) = 0u;
+		return text;
 	}
 
 	/// <summary>
 	/// Copy constructor.
 	/// </summary>
-	public static unsafe partial eval_c8* eval_d(eval_c8* p0, eval_c8* p1)
+	public static unsafe partial TextString* ConstructTextCopy(TextString* text, TextString* other)
 	{
-		fm(p0);
-		eval_b(p0, fn(p1));
-		return p0;
+		ConstructText(text);
+		AssignText(text, TextData(other));
+		return text;
 	}
 
 	/// <summary>
 	/// Destructor: frees the text block.
 	/// </summary>
-	public static unsafe partial void fu(eval_c8* p0)
+	public static unsafe partial void DestroyText(TextString* text)
 	{
-		eval_i(*(void**)((byte*)p0 + 4));
-		*(int*)((byte*)p0 + 4) = 0;
+		FreeMemory(*(void**)((byte*)text + 4));
+		*(int*)((byte*)text + 4) = 0;
 	}
 
-	public static unsafe partial byte* fn(eval_c8* p0)
+	public static unsafe partial byte* TextData(TextString* text)
 	{
-		byte* result = *(byte**)((byte*)p0 + 4);
+		byte* result = *(byte**)((byte*)text + 4);
 		return result;
 	}
 
-	public static unsafe partial bool fa(eval_c8* p0)
+	public static unsafe partial bool TextEmpty(TextString* text)
 	{
-		bool result = fv(p0) == 0u;
+		bool result = TextLength(text) == 0u;
 		return result;
 	}
 
-	public static unsafe partial uint fv(eval_c8* p0)
+	public static unsafe partial uint TextLength(TextString* text)
 	{
-		uint result = *(uint*)((byte*)p0 + 20);
+		uint result = *(uint*)((byte*)text + 20);
 		return result;
 	}
 
-	public static unsafe partial void ev(eval_c8* p0, eval_c8* p1)
+	public static unsafe partial void CopyText(TextString* target, TextString* other)
 	{
-		eval_c(p0, p1);
+		AssignText(target, other);
 	}
 
-	public static unsafe partial eval_c8* eval_c(eval_c8* p0, eval_c8* p1)
+	public static unsafe partial TextString* AssignText(TextString* target, TextString* other)
 	{
-		if (p0 != p1)
+		if (target != other)
 		{
-			eval_b(p0, fn(p1));
+			AssignText(target, TextData(other));
 		}
-		return p0;
+		return target;
 	}
 
 	/// <summary>
-	/// Assigns the zero-terminated text at p1. The new block is filled before the old one is
-	/// freed, so p1 may point into p0's own text.
+	/// Assigns the zero-terminated text at value. The new block is filled before the old one is
+	/// freed, so value may point into target's own text.
 	/// </summary>
-	public static unsafe partial eval_c8* eval_b(eval_c8* p0, byte* p1)
+	public static unsafe partial TextString* AssignText(TextString* target, byte* value)
 	{
 		uint length = 0u;
-		while (p1[length] != 0)
+		while (value[length] != 0)
 		{
 			length = length + 1u;
 		}
-		byte* text = (byte*)c(length + 1u);
-		Buffer.MemoryCopy(p1, text, length + 1u, length + 1u);
-		eval_i(*(void**)((byte*)p0 + 4));
-		*(byte**)((byte*)p0 + 4) = text;
-		*(uint*)((byte*)p0 + 20) = length;
-		*(uint*)((byte*)p0 + 24) = length;
-		return p0;
+		byte* text = (byte*)AllocateMemory(length + 1u);
+		Buffer.MemoryCopy(value, text, length + 1u, length + 1u);
+		FreeMemory(*(void**)((byte*)target + 4));
+		*(byte**)((byte*)target + 4) = text;
+		*(uint*)((byte*)target + 20) = length;
+		*(uint*)((byte*)target + 24) = length;
+		return target;
 	}
 
 	/// <summary>
 	/// Less than, byte by byte as unsigned values; a string that is a prefix of the other is less.
 	/// </summary>
-	public static unsafe partial bool ew(eval_c8* p0, eval_c8* p1)
+	public static unsafe partial bool TextLess(TextString* text, TextString* other)
 	{
-		uint left = fv(p0);
-		uint right = fv(p1);
+		uint left = TextLength(text);
+		uint right = TextLength(other);
 		for (uint index = 0u; index < left && index < right; index++)
 		{
-			if (fn(p0)[index] != fn(p1)[index])
+			if (TextData(text)[index] != TextData(other)[index])
 			{
-				return fn(p0)[index] < fn(p1)[index];
+				return TextData(text)[index] < TextData(other)[index];
 			}
 		}
 		bool result = left < right;
@@ -111,20 +111,20 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Begin: an iterator owned by the string, at its first byte.
 	/// </summary>
-	public static unsafe partial eval_x* eval_b(eval_c8* p0, eval_x* p1)
+	public static unsafe partial ConstTextIterator* TextBegin(TextString* text, ConstTextIterator* iterator)
 	{
-		*(eval_c8**)p1 = p0;
-		*(byte**)((byte*)p1 + 4) = fn(p0);
-		return p1;
+		*(TextString**)iterator = text;
+		*(byte**)((byte*)iterator + 4) = TextData(text);
+		return iterator;
 	}
 
 	/// <summary>
 	/// End: an iterator owned by the string, just past its last byte.
 	/// </summary>
-	public static unsafe partial eval_x* eval_a(eval_c8* p0, eval_x* p1)
+	public static unsafe partial ConstTextIterator* TextEnd(TextString* text, ConstTextIterator* iterator)
 	{
-		*(eval_c8**)p1 = p0;
-		*(byte**)((byte*)p1 + 4) = fn(p0) + fv(p0);
-		return p1;
+		*(TextString**)iterator = text;
+		*(byte**)((byte*)iterator + 4) = TextData(text) + TextLength(text);
+		return iterator;
 	}
 }

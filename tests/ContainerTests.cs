@@ -6,7 +6,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void CharAtReachesTheLastCharAndRejectsTheCount()
 	{
-		eval_am* chars = Setup.Chars(1, 2, 3, 4, 5);
+		CharVector* chars = Setup.Chars(1, 2, 3, 4, 5);
 		Assert.Equal(5, *Module1.CharAt(chars, 4u));
 		Assert.Equal(5, *Module1.ConstCharAt(chars, 4u));
 		Assert.Throws<ArgumentException>(() => { Module1.CharAt(chars, 5u); });
@@ -16,7 +16,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void BuyCharsOfZeroLeavesTheVectorEmpty()
 	{
-		eval_am* chars = Setup.Chars(1, 2);
+		CharVector* chars = Setup.Chars(1, 2);
 		Assert.False(Module1.BuyChars(chars, 0u));
 		Assert.True(Module1.CharsEmpty(chars));
 		Assert.Equal(0u, Module1.CharCapacity(chars));
@@ -25,7 +25,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void AssignCharsEmptiesForAnEmptyOther()
 	{
-		eval_am* self = Setup.Chars(1, 2, 3);
+		CharVector* self = Setup.Chars(1, 2, 3);
 		Module1.AssignChars(self, Setup.Chars());
 		Assert.Empty(Setup.Read(self));
 		Assert.Equal(3u, Module1.CharCapacity(self));
@@ -34,7 +34,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void AssignCharsOverwritesAndDropsTheSurplusWhenOtherFitsTheCount()
 	{
-		eval_am* self = Setup.Chars(1, 2, 3, 4);
+		CharVector* self = Setup.Chars(1, 2, 3, 4);
 		byte* first = *(byte**)((byte*)self + 12);
 		Module1.AssignChars(self, Setup.Chars(9, 8));
 		Assert.Equal(new byte[] { 9, 8 }, Setup.Read(self));
@@ -45,7 +45,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void AssignCharsBuildsPastTheCountWhenOtherFitsTheCapacity()
 	{
-		eval_am* self = Setup.Chars(1, 2, 3, 4, 5);
+		CharVector* self = Setup.Chars(1, 2, 3, 4, 5);
 		Module1.PopChar(self);
 		Module1.PopChar(self);
 		Module1.PopChar(self);
@@ -59,8 +59,8 @@ public unsafe class ContainerTests
 	[Fact]
 	public void AssignCharsBuysNewStorageWhenOtherExceedsTheCapacity()
 	{
-		eval_am* self = Setup.Chars(1);
-		eval_am* other = Setup.Chars(1, 2, 3, 4, 5, 6);
+		CharVector* self = Setup.Chars(1);
+		CharVector* other = Setup.Chars(1, 2, 3, 4, 5, 6);
 		Module1.AssignChars(self, other);
 		Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, Setup.Read(self));
 		Assert.Equal(6u, Module1.CharCapacity(self));
@@ -72,7 +72,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void PopCharDropsTheLastCharAndIgnoresAnEmptyVector()
 	{
-		eval_am* chars = Setup.Chars(1, 2);
+		CharVector* chars = Setup.Chars(1, 2);
 		Module1.PopChar(chars);
 		Assert.Equal(new byte[] { 1 }, Setup.Read(chars));
 		Module1.PopChar(chars);
@@ -83,7 +83,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void TidyCharsReleasesTheStorageAndMayRunTwice()
 	{
-		eval_am* chars = Setup.Chars(1, 2, 3);
+		CharVector* chars = Setup.Chars(1, 2, 3);
 		Module1.TidyChars(chars);
 		Assert.Equal(0u, Module1.CharCapacity(chars));
 		Assert.True(Module1.CharsEmpty(chars));
@@ -94,41 +94,41 @@ public unsafe class ContainerTests
 	[Fact]
 	public void CharIteratorsWalkTheVectorWithinItsBounds()
 	{
-		eval_am* chars = Setup.Chars(4, 5, 6, 7, 8);
-		eval_y* begin = Module1.CharsBegin(chars, (eval_y*)Setup.Memory(8));
-		eval_y* end = Module1.CharsEnd(chars, (eval_y*)Setup.Memory(8));
-		Assert.Equal(5, Module1.MutableCharIteratorDistance(end, (eval_f6*)begin));
-		eval_y* iterator = Module1.CharsBegin(chars, (eval_y*)Setup.Memory(8));
+		CharVector* chars = Setup.Chars(4, 5, 6, 7, 8);
+		CharIterator* begin = Module1.CharsBegin(chars, (CharIterator*)Setup.Memory(8));
+		CharIterator* end = Module1.CharsEnd(chars, (CharIterator*)Setup.Memory(8));
+		Assert.Equal(5, Module1.MutableCharIteratorDistance(end, (ConstCharIterator*)begin));
+		CharIterator* iterator = Module1.CharsBegin(chars, (CharIterator*)Setup.Memory(8));
 		Module1.IncrementMutableCharIterator(iterator);
 		Assert.Equal(5, *Module1.DereferenceMutableCharIterator(iterator));
 		Module1.AdvanceMutableCharIterator(iterator, 4);
-		Assert.True(Module1.CharIteratorsEqual((eval_f6*)iterator, (eval_f6*)end));
+		Assert.True(Module1.CharIteratorsEqual((ConstCharIterator*)iterator, (ConstCharIterator*)end));
 		Assert.Throws<ArgumentException>(() => { Module1.DereferenceMutableCharIterator(iterator); });
 		Assert.Throws<ArgumentException>(() => { Module1.IncrementMutableCharIterator(iterator); });
 		Module1.AdvanceMutableCharIterator(iterator, -5);
-		Assert.False(Module1.CharIteratorsDiffer((eval_f6*)iterator, (eval_f6*)begin));
+		Assert.False(Module1.CharIteratorsDiffer((ConstCharIterator*)iterator, (ConstCharIterator*)begin));
 		Assert.Throws<ArgumentException>(() => { Module1.AdvanceMutableCharIterator(iterator, 6); });
 		Assert.Throws<ArgumentException>(() => { Module1.AdvanceMutableCharIterator(iterator, -1); });
-		eval_f6* other = Module1.CharsConstBegin(Setup.Chars(4, 5), (eval_f6*)Setup.Memory(8));
-		Assert.Throws<ArgumentException>(() => { Module1.CharIteratorsEqual((eval_f6*)begin, other); });
-		eval_f6* unbound = Module1.ConstructEmptyConstCharIterator((eval_f6*)Setup.Memory(8));
+		ConstCharIterator* other = Module1.CharsConstBegin(Setup.Chars(4, 5), (ConstCharIterator*)Setup.Memory(8));
+		Assert.Throws<ArgumentException>(() => { Module1.CharIteratorsEqual((ConstCharIterator*)begin, other); });
+		ConstCharIterator* unbound = Module1.ConstructEmptyConstCharIterator((ConstCharIterator*)Setup.Memory(8));
 		Assert.Throws<ArgumentException>(() => { Module1.DereferenceCharIterator(unbound); });
 	}
 
 	[Fact]
 	public void StringVectorCountsAndIteratesBy28ByteStrings()
 	{
-		eval_ck* strings = Setup.Strings("one", "two", "three");
+		StringVector* strings = Setup.Strings("one", "two", "three");
 		Assert.Equal(new[] { "one", "two", "three" }, Setup.Read(strings));
 		Assert.Equal(3u, Module1.StringCount(strings));
 		Assert.Equal(3u, Module1.StringCapacity(strings));
-		eval_ay* begin = Module1.StringsBegin(strings, (eval_ay*)Setup.Memory(8));
-		eval_ay* end = Module1.StringsEnd(strings, (eval_ay*)Setup.Memory(8));
-		Assert.Equal(3, Module1.StringListIteratorDistance((eval_af*)end, (eval_af*)begin));
+		StringListIterator* begin = Module1.StringsBegin(strings, (StringListIterator*)Setup.Memory(8));
+		StringListIterator* end = Module1.StringsEnd(strings, (StringListIterator*)Setup.Memory(8));
+		Assert.Equal(3, Module1.StringListIteratorDistance((ConstStringListIterator*)end, (ConstStringListIterator*)begin));
 		Module1.AdvanceStringListIterator(begin, 2);
-		Assert.Equal("three", Setup.Read(*(eval_c8**)((byte*)begin + 4)));
+		Assert.Equal("three", Setup.Read(*(TextString**)((byte*)begin + 4)));
 		Module1.AdvanceStringListIterator(begin, 1);
-		Assert.True(Module1.StringListIteratorsEqual((eval_af*)begin, (eval_af*)end));
+		Assert.True(Module1.StringListIteratorsEqual((ConstStringListIterator*)begin, (ConstStringListIterator*)end));
 		Assert.Throws<ArgumentException>(() => { Module1.AdvanceStringListIterator(begin, 1); });
 		Module1.TidyStrings(strings);
 		Assert.Equal(0u, Module1.StringCapacity(strings));
@@ -138,16 +138,16 @@ public unsafe class ContainerTests
 	[Fact]
 	public void AssignStringsCopiesTheTextInAllFourCases()
 	{
-		eval_ck* self = Setup.Strings("a", "b", "c");
+		StringVector* self = Setup.Strings("a", "b", "c");
 		Module1.AssignStrings(self, Setup.Strings("x", "y"));
 		Assert.Equal(new[] { "x", "y" }, Setup.Read(self));
 		Module1.AssignStrings(self, Setup.Strings("p", "q", "r"));
 		Assert.Equal(new[] { "p", "q", "r" }, Setup.Read(self));
-		eval_ck* other = Setup.Strings("1", "2", "3", "4");
+		StringVector* other = Setup.Strings("1", "2", "3", "4");
 		Module1.AssignStrings(self, other);
 		Assert.Equal(new[] { "1", "2", "3", "4" }, Setup.Read(self));
 		Assert.Equal(4u, Module1.StringCapacity(self));
-		Module1.AssignManagedString("changed", *(eval_c8**)((byte*)other + 12));
+		Module1.AssignManagedString("changed", *(TextString**)((byte*)other + 12));
 		Assert.Equal("1", Setup.Read(self)[0]);
 		Module1.AssignStrings(self, Setup.Strings());
 		Assert.Empty(Setup.Read(self));

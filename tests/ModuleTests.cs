@@ -23,7 +23,7 @@ public unsafe class ModuleTests
 	/// </summary>
 	static ModuleTests()
 	{
-		startState = new object[] { Module1.isModuleInitialized, Module1.eval_wf, Module1.exitStarted, Module1.eval_wc, Module1.lockCount, Module1.exitList != null, Module1.eval_wq != null };
+		startState = new object[] { Module1.isModuleInitialized, Module1.userCount, Module1.exitStarted, Module1.processInitialized, Module1.lockCount, Module1.exitList != null, Module1.quickExitList != null };
 	}
 
 	private static void First()
@@ -47,11 +47,11 @@ public unsafe class ModuleTests
 	/// </summary>
 	private static string Restart()
 	{
-		eval_e7 support;
+		LanguageSupport support;
 		Module1.ConstructLanguageSupport(&support);
 		Module1.ResetExitStarted();
 		Module1.Initialize(&support);
-		string message = Module1.GetMessage((eval_fm*)&support);
+		string message = Module1.GetMessage((MessageHolder*)&support);
 		Module1.DestroyLanguageSupport(&support);
 		return message;
 	}
@@ -73,24 +73,24 @@ public unsafe class ModuleTests
 	[Fact]
 	public void CleanupAfterFailureRunsTheExitListAndUninitializesForTheLastUser()
 	{
-		eval_e7 support;
+		LanguageSupport support;
 		Module1.ConstructLanguageSupport(&support);
 		calls.Clear();
-		*Module1.eval_wr = &First;
-		Module1.eval_wr = Module1.eval_wr + 1;
-		*Module1.eval_wr = &Second;
-		Module1.eval_wr = Module1.eval_wr + 1;
-		Interlocked.Increment(ref Module1.eval_wf);
+		*Module1.quickExitListCursor = &First;
+		Module1.quickExitListCursor = Module1.quickExitListCursor + 1;
+		*Module1.quickExitListCursor = &Second;
+		Module1.quickExitListCursor = Module1.quickExitListCursor + 1;
+		Interlocked.Increment(ref Module1.userCount);
 		Module1.CleanupAfterFailure(&support, new Exception("stage failed"));
 		Assert.Equal(new[] { "second", "first" }, calls);
-		Assert.Equal(1, Module1.eval_wf);
-		Assert.True(Module1.eval_wq == null);
-		Assert.True(Module1.exitList != null && Module1.eval_wc);
+		Assert.Equal(1, Module1.userCount);
+		Assert.True(Module1.quickExitList == null);
+		Assert.True(Module1.exitList != null && Module1.processInitialized);
 		Assert.Equal(1, Module1.lockCount);
 		Module1.CleanupAfterFailure(&support, new Exception("stage failed"));
-		Assert.Equal(0, Module1.eval_wf);
+		Assert.Equal(0, Module1.userCount);
 		Assert.True(Module1.exitList == null);
-		Assert.False(Module1.eval_wc);
+		Assert.False(Module1.processInitialized);
 		Assert.False(Module1.HasModuleLock());
 		Module1.DestroyLanguageSupport(&support);
 		Assert.Equal(LastStageMessage, Restart());
@@ -100,18 +100,18 @@ public unsafe class ModuleTests
 	[Fact]
 	public void CleanupAfterFailureReportsBothFailuresWhenTheCleanupFails()
 	{
-		eval_e7 support;
+		LanguageSupport support;
 		Module1.ConstructLanguageSupport(&support);
-		*Module1.eval_wr = &Failing;
-		Module1.eval_wr = Module1.eval_wr + 1;
-		Interlocked.Increment(ref Module1.eval_wf);
+		*Module1.quickExitListCursor = &Failing;
+		Module1.quickExitListCursor = Module1.quickExitListCursor + 1;
+		Interlocked.Increment(ref Module1.userCount);
 		Exception original = new Exception("stage failed");
-		eval_e7* supportPointer = &support;
+		LanguageSupport* supportPointer = &support;
 		FileLoadException report = Assert.Throws<FileLoadException>(() => Module1.CleanupAfterFailure(supportPointer, original));
 		Assert.Same(original, report.InnerException);
 		Assert.Equal("exit entry failed", ((Exception)report.Data["NestedException"]).Message);
-		Assert.Equal(1, Module1.eval_wf);
-		Assert.True(Module1.eval_wr == Module1.eval_wq);
+		Assert.Equal(1, Module1.userCount);
+		Assert.True(Module1.quickExitListCursor == Module1.quickExitList);
 		Module1.DestroyLanguageSupport(&support);
 	}
 
@@ -120,14 +120,14 @@ public unsafe class ModuleTests
 	{
 		Module1.ResetModuleInitialized();
 		Module1.OnDomainUnload(null, EventArgs.Empty);
-		Assert.Equal(1, Module1.eval_wf);
+		Assert.Equal(1, Module1.userCount);
 		Assert.Equal(0, Module1.exitStarted);
 		Module1.isModuleInitialized = 1;
 		Module1.OnDomainUnload(null, EventArgs.Empty);
 		Module1.OnDomainUnload(null, EventArgs.Empty);
 		Assert.Equal(1, Module1.exitStarted);
-		Assert.Equal(0, Module1.eval_wf);
-		Assert.True(Module1.eval_wq == null && Module1.exitList == null);
+		Assert.Equal(0, Module1.userCount);
+		Assert.True(Module1.quickExitList == null && Module1.exitList == null);
 		Assert.False(Module1.HasModuleLock());
 		Assert.Equal(LastStageMessage, Restart());
 	}
@@ -135,7 +135,7 @@ public unsafe class ModuleTests
 	[Fact]
 	public void MessageHolderKeepsTheLastMessageUntilFreed()
 	{
-		eval_fm holder;
+		MessageHolder holder;
 		Module1.ConstructMessageHandle(&holder);
 		Assert.Null(Module1.GetMessage(&holder));
 		Module1.SetMessage(&holder, "stage one");
@@ -149,36 +149,36 @@ public unsafe class ModuleTests
 	public void StartupAndNativeInitializationChecksFollowTheirRules()
 	{
 		Assert.True(Module1.IsStartupPending());
-		Module1.eval_w6 = 1u;
+		Module1.nativeEntryState = 1u;
 		Assert.False(Module1.IsStartupPending());
-		Module1.eval_w6 = 0u;
+		Module1.nativeEntryState = 0u;
 		Assert.False(Module1.IsStartupPending());
-		Module1.eval_w6 = 2u;
+		Module1.nativeEntryState = 2u;
 		Assert.True(Module1.IsStartupPending());
-		Module1.eval_w6 = 1u;
-		Module1.eval_w0 = 0u;
+		Module1.nativeEntryState = 1u;
+		Module1.nativeEntryOwner = 0u;
 		Assert.True(Module1.IsStartupPending());
-		Module1.eval_w6 = uint.MaxValue;
-		Module1.eval_w0 = uint.MaxValue;
+		Module1.nativeEntryState = uint.MaxValue;
+		Module1.nativeEntryOwner = uint.MaxValue;
 		Assert.False(Module1.ShouldRunNativeInitialization());
-		Module1.eval_we = true;
+		Module1.nativeInitialized = true;
 		Assert.Equal(0, Module1.UninitializeNative(null));
-		Assert.False(Module1.eval_wc || Module1.eval_we);
+		Assert.False(Module1.processInitialized || Module1.nativeInitialized);
 		Assert.True(Module1.exitList == null);
 		Assert.True(Module1.ShouldRunNativeInitialization());
-		Module1.eval_ai();
-		Assert.True(Module1.eval_wc && Module1.exitList != null);
+		Module1.InitializePerProcess();
+		Assert.True(Module1.processInitialized && Module1.exitList != null);
 		Assert.False(Module1.ShouldRunNativeInitialization());
 	}
 
 	[Fact]
 	public void ModuleLockIsCountedAndExitListsStartEmpty()
 	{
-		Assert.True(Module1.exitList == Module1.exitListCursor && Module1.eval_wq == Module1.eval_wr);
+		Assert.True(Module1.exitList == Module1.exitListCursor && Module1.quickExitList == Module1.quickExitListCursor);
 		Assert.Equal(32u, Module1.exitListCapacity);
-		Assert.Equal(32u, Module1.eval_wo);
+		Assert.Equal(32u, Module1.quickExitListCapacity);
 		int references = Module1.lockCount;
-		object lockObject = Module1.eval_x();
+		object lockObject = Module1.GetModuleLockObject();
 		Assert.Same(lockObject, ((System.Runtime.InteropServices.GCHandle)Module1.GetModuleLockHandle()).Target);
 		Assert.True(Module1.AddModuleLockReference());
 		Assert.Equal(references + 1, Module1.lockCount);
@@ -199,6 +199,6 @@ public unsafe class ModuleTests
 			Module1.EnsureModuleLock();
 		}
 		Assert.Equal(references, Module1.lockCount);
-		Assert.NotSame(lockObject, Module1.eval_x());
+		Assert.NotSame(lockObject, Module1.GetModuleLockObject());
 	}
 }

@@ -23,14 +23,14 @@ internal static unsafe class Setup
 	/// </summary>
 	internal static byte* Proxy(byte* container)
 	{
-		eval_d8 allocator = default(eval_d8);
-		*(eval_q**)container = Module1.ConstructProxy(Module1.AllocateProxy(&allocator, 1u), (eval_eh*)container);
+		ProxyAllocator allocator = default(ProxyAllocator);
+		*(ContainerProxy**)container = Module1.ConstructProxy(Module1.AllocateProxy(&allocator, 1u), (ContainerBase*)container);
 		return container;
 	}
 
-	internal static eval_am* Chars(params byte[] bytes)
+	internal static CharVector* Chars(params byte[] bytes)
 	{
-		eval_am* chars = (eval_am*)Proxy(Memory(24));
+		CharVector* chars = (CharVector*)Proxy(Memory(24));
 		Module1.BuyChars(chars, (uint)bytes.Length);
 		byte zero = 0;
 		byte* first = *(byte**)((byte*)chars + 12);
@@ -42,7 +42,7 @@ internal static unsafe class Setup
 		return chars;
 	}
 
-	internal static byte[] Read(eval_am* chars)
+	internal static byte[] Read(CharVector* chars)
 	{
 		byte[] bytes = new byte[Module1.CharCount(chars)];
 		for (uint index = 0u; index < bytes.Length; index++)
@@ -52,38 +52,38 @@ internal static unsafe class Setup
 		return bytes;
 	}
 
-	internal static eval_ck* Strings(params string[] values)
+	internal static StringVector* Strings(params string[] values)
 	{
-		eval_ck* strings = (eval_ck*)Proxy(Memory(24));
+		StringVector* strings = (StringVector*)Proxy(Memory(24));
 		Module1.BuyStrings(strings, (uint)values.Length);
 		foreach (string value in values)
 		{
-			*(eval_c8**)((byte*)strings + 16) = Module1.FillStrings(strings, *(eval_c8**)((byte*)strings + 16), 1u, Text(value));
+			*(TextString**)((byte*)strings + 16) = Module1.FillStrings(strings, *(TextString**)((byte*)strings + 16), 1u, Text(value));
 		}
 		return strings;
 	}
 
-	internal static string[] Read(eval_ck* strings)
+	internal static string[] Read(StringVector* strings)
 	{
 		string[] values = new string[Module1.StringCount(strings)];
 		for (int index = 0; index < values.Length; index++)
 		{
-			values[index] = Read((eval_c8*)(*(byte**)((byte*)strings + 12) + index * 28));
+			values[index] = Read((TextString*)(*(byte**)((byte*)strings + 12) + index * 28));
 		}
 		return values;
 	}
 
-	internal static eval_c8* Text(string value)
+	internal static TextString* Text(string value)
 	{
-		eval_c8* text = (eval_c8*)Memory(28);
-		Module1.fm(text);
+		TextString* text = (TextString*)Memory(28);
+		Module1.ConstructText(text);
 		Module1.AssignManagedString(value, text);
 		return text;
 	}
 
-	internal static string Read(eval_c8* text)
+	internal static string Read(TextString* text)
 	{
-		return Marshal.PtrToStringAnsi((IntPtr)Module1.fn(text));
+		return Marshal.PtrToStringAnsi((IntPtr)Module1.TextData(text));
 	}
 
 	/// <summary>
@@ -100,31 +100,31 @@ internal static unsafe class Setup
 	/// <summary>
 	/// An owner (100 bytes) whose map at 68 is set up and empty.
 	/// </summary>
-	internal static eval_b7* Owner()
+	internal static Owner* Owner()
 	{
 		byte* owner = Memory(100);
-		Module1.InitTree((eval_u*)Proxy(owner + 68));
-		return (eval_b7*)owner;
+		Module1.InitTree((StringMapTree*)Proxy(owner + 68));
+		return (Owner*)owner;
 	}
 
-	internal static eval_u* Map(eval_b7* owner)
+	internal static StringMapTree* Map(Owner* owner)
 	{
-		return (eval_u*)((byte*)owner + 68);
+		return (StringMapTree*)((byte*)owner + 68);
 	}
 
 	/// <summary>
 	/// The map's keys and values in iteration order, "key=value" each.
 	/// </summary>
-	internal static string Entries(eval_u* map)
+	internal static string Entries(StringMapTree* map)
 	{
 		StringBuilder entries = new StringBuilder();
-		eval_u.eval_b iterator;
-		eval_u.eval_b end;
+		StringMapTree.Iterator iterator;
+		StringMapTree.Iterator end;
 		Module1.TreeEnd(map, &end);
-		for (Module1.TreeBegin(map, &iterator); Module1.TreeIteratorsDiffer((eval_u.eval_a*)&iterator, (eval_u.eval_a*)&end); Module1.IncrementTreeIterator((eval_u.eval_a*)&iterator))
+		for (Module1.TreeBegin(map, &iterator); Module1.TreeIteratorsDiffer((StringMapTree.ConstIterator*)&iterator, (StringMapTree.ConstIterator*)&end); Module1.IncrementTreeIterator((StringMapTree.ConstIterator*)&iterator))
 		{
-			eval_aa* pair = Module1.DereferenceTreeMutableIterator(&iterator);
-			entries.Append(Read(Module1.PairKey(pair)) + "=" + Read((eval_c8*)((byte*)pair + 28)) + " ");
+			StringPair* pair = Module1.DereferenceTreeMutableIterator(&iterator);
+			entries.Append(Read(Module1.PairKey(pair)) + "=" + Read((TextString*)((byte*)pair + 28)) + " ");
 		}
 		return entries.ToString().TrimEnd();
 	}

@@ -34,10 +34,10 @@ public unsafe class SystemTests
 		long time = 951827696;
 		DateTime local = TimeZoneInfo.ConvertTimeFromUtc(new DateTime(2000, 2, 29, 12, 34, 56, DateTimeKind.Utc), TimeZoneInfo.Local);
 		int* parts = stackalloc int[9];
-		Assert.Equal(0, Module1.LocalTime((aj*)parts, &time));
+		Assert.Equal(0, Module1.LocalTime((TimeParts*)parts, &time));
 		int[] expected = { local.Second, local.Minute, local.Hour, local.Day, local.Month - 1, local.Year - 1900, (int)local.DayOfWeek, local.DayOfYear - 1, TimeZoneInfo.Local.IsDaylightSavingTime(local) ? 1 : 0 };
 		Assert.Equal(expected, new[] { parts[0], parts[1], parts[2], parts[3], parts[4], parts[5], parts[6], parts[7], parts[8] });
-		Assert.Equal(22, Module1.LocalTime((aj*)parts, null));
+		Assert.Equal(22, Module1.LocalTime((TimeParts*)parts, null));
 		Assert.Equal(22, Module1.LocalTime(null, &time));
 	}
 
@@ -54,7 +54,7 @@ public unsafe class SystemTests
 	[Fact]
 	public void ASecondThreadWaitsWhileTheLockIsHeld()
 	{
-		eval_en* guard = Module1.ConstructLock((eval_en*)Setup.Memory(24));
+		LockGuard* guard = Module1.ConstructLock((LockGuard*)Setup.Memory(24));
 		Module1.EnterLock(guard, null);
 		Module1.EnterLock(guard, null);
 		bool entered = false;
@@ -86,7 +86,7 @@ public unsafe class SystemTests
 	public void InitializeDefaultSizesStoresBothSizesInOrder()
 	{
 		int* sizes = stackalloc int[2];
-		Assert.True(Module1.InitializeDefaultSizes((eval_ba*)sizes) == (eval_ba*)sizes);
+		Assert.True(Module1.InitializeDefaultSizes((SizePair*)sizes) == (SizePair*)sizes);
 		Assert.Equal(2048, sizes[0]);
 		Assert.Equal(3584, sizes[1]);
 	}

@@ -61,23 +61,23 @@ public unsafe class TextTests
 	[Fact]
 	public void TextIteratorsStayWithinTheirString()
 	{
-		eval_c8* text = Setup.Text("hello");
-		eval_x* begin = Module1.eval_b(text, (eval_x*)Setup.Memory(8));
-		eval_x* end = Module1.eval_a(text, (eval_x*)Setup.Memory(8));
+		TextString* text = Setup.Text("hello");
+		ConstTextIterator* begin = Module1.TextBegin(text, (ConstTextIterator*)Setup.Memory(8));
+		ConstTextIterator* end = Module1.TextEnd(text, (ConstTextIterator*)Setup.Memory(8));
 		Assert.Equal(5, Module1.TextIteratorDistance(end, begin));
 		Assert.False(Module1.TextIteratorsEqual(begin, end));
-		eval_bs* iterator = (eval_bs*)Module1.eval_b(text, (eval_x*)Setup.Memory(8));
+		TextIterator* iterator = (TextIterator*)Module1.TextBegin(text, (ConstTextIterator*)Setup.Memory(8));
 		Module1.AdvanceMutableTextIterator(iterator, 4);
 		Assert.Equal((byte)'o', *Module1.TextIteratorPointer(iterator));
 		Module1.AdvanceMutableTextIterator(iterator, 1);
-		Assert.True(Module1.TextIteratorsEqual((eval_x*)iterator, end));
+		Assert.True(Module1.TextIteratorsEqual((ConstTextIterator*)iterator, end));
 		Assert.Throws<ArgumentException>(() => { Module1.AdvanceMutableTextIterator(iterator, 1); });
 		Assert.Throws<ArgumentException>(() => { Module1.AdvanceMutableTextIterator(iterator, -6); });
-		Module1.SetTextIteratorPointer((eval_x*)iterator, Module1.fn(text) + 1);
-		Assert.Equal(1, Module1.TextIteratorDistance((eval_x*)iterator, begin));
-		eval_x* other = Module1.eval_b(Setup.Text("hello"), (eval_x*)Setup.Memory(8));
+		Module1.SetTextIteratorPointer((ConstTextIterator*)iterator, Module1.TextData(text) + 1);
+		Assert.Equal(1, Module1.TextIteratorDistance((ConstTextIterator*)iterator, begin));
+		ConstTextIterator* other = Module1.TextBegin(Setup.Text("hello"), (ConstTextIterator*)Setup.Memory(8));
 		Assert.Throws<ArgumentException>(() => { Module1.TextIteratorsEqual(begin, other); });
-		eval_bs* unbound = (eval_bs*)Setup.Memory(8);
+		TextIterator* unbound = (TextIterator*)Setup.Memory(8);
 		Assert.Throws<ArgumentException>(() => { Module1.AdvanceMutableTextIterator(unbound, 0); });
 		*(int*)unbound = -4;
 		Module1.AdvanceMutableTextIterator(unbound, 3);
@@ -87,27 +87,27 @@ public unsafe class TextTests
 	[Fact]
 	public void RecordsAndItemsReadTheirFields()
 	{
-		eval_dv* record = (eval_dv*)Setup.Memory(308);
+		Record* record = (Record*)Setup.Memory(308);
 		*(ushort*)((byte*)record + 144) = 4711;
-		Module1.fm((eval_c8*)((byte*)record + 148));
-		Module1.fm(Module1.GetRecordFirstText(record));
-		Module1.fm(Module1.GetRecordSecondText(record));
+		Module1.ConstructText((TextString*)((byte*)record + 148));
+		Module1.ConstructText(Module1.GetRecordFirstText(record));
+		Module1.ConstructText(Module1.GetRecordSecondText(record));
 		Assert.Equal(4711, Module1.GetRecordNumber(record));
 		Assert.False(Module1.HasRecordName(record));
-		Module1.AssignManagedString("name", (eval_c8*)((byte*)record + 148));
+		Module1.AssignManagedString("name", (TextString*)((byte*)record + 148));
 		Module1.AssignManagedString("first", Module1.GetRecordFirstText(record));
 		Module1.AssignManagedString("second", Module1.GetRecordSecondText(record));
 		Assert.True(Module1.HasRecordName(record));
-		Assert.Equal("first", Setup.Read((eval_c8*)((byte*)record + 176)));
-		Assert.Equal("second", Setup.Read((eval_c8*)((byte*)record + 204)));
+		Assert.Equal("first", Setup.Read((TextString*)((byte*)record + 176)));
+		Assert.Equal("second", Setup.Read((TextString*)((byte*)record + 204)));
 		*(int*)((byte*)record + 304) = int.MaxValue - 1;
 		Module1.AddRecordTotal(record, 1u);
 		Assert.Equal(int.MaxValue, *(int*)((byte*)record + 304));
 		Module1.AddRecordTotal(record, 2u);
 		Assert.Equal(int.MinValue + 1, *(int*)((byte*)record + 304));
-		eval_cr* item = (eval_cr*)Setup.Memory(40);
-		Module1.fm((eval_c8*)((byte*)item + 12));
-		Module1.AssignManagedString("item text", (eval_c8*)((byte*)item + 12));
+		Item* item = (Item*)Setup.Memory(40);
+		Module1.ConstructText((TextString*)((byte*)item + 12));
+		Module1.AssignManagedString("item text", (TextString*)((byte*)item + 12));
 		Assert.Equal("item text", new string((sbyte*)Module1.GetItemText(item)));
 	}
 }

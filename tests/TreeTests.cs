@@ -4,7 +4,7 @@ using Xunit;
 
 public unsafe class TreeTests
 {
-	private static void Set(eval_b7* owner, string key, string value)
+	private static void Set(Owner* owner, string key, string value)
 	{
 		Module1.SetEntry(owner, Setup.Text(key), Setup.Text(value));
 	}
@@ -12,7 +12,7 @@ public unsafe class TreeTests
 	/// <summary>
 	/// Checks the red-black rules below node and returns its black height.
 	/// </summary>
-	private static int BlackHeight(eval_di.eval_a* node)
+	private static int BlackHeight(TreeNodeBase.Node* node)
 	{
 		if (*Module1.NodeIsNil(node) != 0)
 		{
@@ -20,7 +20,7 @@ public unsafe class TreeTests
 		}
 		foreach (IntPtr pointer in new[] { (IntPtr)(*Module1.NodeLeft(node)), (IntPtr)(*Module1.NodeRight(node)) })
 		{
-			eval_di.eval_a* child = (eval_di.eval_a*)pointer;
+			TreeNodeBase.Node* child = (TreeNodeBase.Node*)pointer;
 			Assert.True(*Module1.NodeIsNil(child) != 0 || *Module1.NodeParent(child) == node);
 			Assert.False(*Module1.NodeColor(node) == 0 && *Module1.NodeColor(child) == 0);
 		}
@@ -32,7 +32,7 @@ public unsafe class TreeTests
 	[Fact]
 	public void SetEntryFillsTheOwnersMapInKeyOrder()
 	{
-		eval_b7* owner = Setup.Owner();
+		Owner* owner = Setup.Owner();
 		Set(owner, "pear", "green");
 		Set(owner, "apple", "red");
 		Set(owner, "fig", "purple");
@@ -45,8 +45,8 @@ public unsafe class TreeTests
 	[Fact]
 	public void InsertsKeepTheTreeBalancedAndOrderedBothWays()
 	{
-		eval_b7* owner = Setup.Owner();
-		eval_u* map = Setup.Map(owner);
+		Owner* owner = Setup.Owner();
+		StringMapTree* map = Setup.Map(owner);
 		string[] keys = Enumerable.Range(0, 24).Select(index => ((index * 7) % 24).ToString("D2")).ToArray();
 		foreach (string key in keys.Take(12).Concat(keys.Skip(12).Reverse()))
 		{
@@ -60,12 +60,12 @@ public unsafe class TreeTests
 		Assert.Equal(expected, Setup.Entries(map));
 		Assert.True(*Module1.TreeLeftmostSlot(map) == Module1.MinNode(*Module1.TreeRootSlot(map)));
 		Assert.True(*Module1.TreeRightmostSlot(map) == Module1.MaxNode(*Module1.TreeRootSlot(map)));
-		eval_u.eval_b* iterator = Module1.TreeEnd(map, (eval_u.eval_b*)Setup.Memory(8));
+		StringMapTree.Iterator* iterator = Module1.TreeEnd(map, (StringMapTree.Iterator*)Setup.Memory(8));
 		string backwards = "";
 		for (int count = 0; count < 24; count++)
 		{
 			Module1.DecrementTreeMutableIterator(iterator);
-			backwards = Setup.Read(Module1.NodeKey(Module1.TreeIteratorNode((eval_u.eval_a*)iterator))) + " " + backwards;
+			backwards = Setup.Read(Module1.NodeKey(Module1.TreeIteratorNode((StringMapTree.ConstIterator*)iterator))) + " " + backwards;
 		}
 		Assert.Equal(string.Join(" ", keys.OrderBy(key => key, StringComparer.Ordinal)), backwards.Trim());
 	}
@@ -73,31 +73,31 @@ public unsafe class TreeTests
 	[Fact]
 	public void TreeLowerBoundFindsTheFirstKeyNotLess()
 	{
-		eval_b7* owner = Setup.Owner();
-		eval_u* map = Setup.Map(owner);
+		Owner* owner = Setup.Owner();
+		StringMapTree* map = Setup.Map(owner);
 		Set(owner, "b", "1");
 		Set(owner, "d", "2");
-		eval_u.eval_b iterator;
+		StringMapTree.Iterator iterator;
 		Module1.TreeLowerBound(map, &iterator, Setup.Text("b"));
 		Assert.Equal("b", Setup.Read(Module1.PairKey(Module1.DereferenceTreeMutableIterator(&iterator))));
 		Module1.TreeLowerBound(map, &iterator, Setup.Text("c"));
 		Assert.Equal("d", Setup.Read(Module1.PairKey(Module1.DereferenceTreeMutableIterator(&iterator))));
-		eval_u.eval_a end;
+		StringMapTree.ConstIterator end;
 		Module1.TreeEndConst(map, &end);
-		Module1.TreeLowerBound(map, (eval_u.eval_a*)&iterator, Setup.Text("e"));
-		Assert.True(Module1.TreeIteratorsEqual((eval_u.eval_a*)&iterator, &end));
+		Module1.TreeLowerBound(map, (StringMapTree.ConstIterator*)&iterator, Setup.Text("e"));
+		Assert.True(Module1.TreeIteratorsEqual((StringMapTree.ConstIterator*)&iterator, &end));
 	}
 
 	[Fact]
 	public void AssignMapCopiesAndClearTreeAndDestroyMapEmpty()
 	{
-		eval_b7* source = Setup.Owner();
+		Owner* source = Setup.Owner();
 		Set(source, "k1", "a");
 		Set(source, "k2", "b");
 		Set(source, "k3", "c");
-		eval_b7* target = Setup.Owner();
+		Owner* target = Setup.Owner();
 		Set(target, "old", "x");
-		Module1.AssignMap((eval_dx*)Setup.Map(target), (eval_dx*)Setup.Map(source));
+		Module1.AssignMap((StringMap*)Setup.Map(target), (StringMap*)Setup.Map(source));
 		Set(source, "k2", "changed");
 		Assert.Equal("k1=a k2=b k3=c", Setup.Entries(Setup.Map(target)));
 		Assert.Equal("k1=a k2=changed k3=c", Setup.Entries(Setup.Map(source)));
@@ -106,28 +106,28 @@ public unsafe class TreeTests
 		Module1.ClearTree(Setup.Map(target));
 		Assert.True(Module1.TreeEmpty(Setup.Map(target)));
 		Assert.Equal("", Setup.Entries(Setup.Map(target)));
-		eval_u.eval_b* end = Module1.TreeEnd(Setup.Map(target), (eval_u.eval_b*)Setup.Memory(8));
+		StringMapTree.Iterator* end = Module1.TreeEnd(Setup.Map(target), (StringMapTree.Iterator*)Setup.Memory(8));
 		Assert.Throws<ArgumentException>(() => { Module1.DecrementTreeMutableIterator(end); });
-		Module1.AssignMap((eval_dx*)Setup.Map(target), (eval_dx*)Setup.Map(target));
-		Module1.DestroyMap((eval_dx*)Setup.Map(source));
+		Module1.AssignMap((StringMap*)Setup.Map(target), (StringMap*)Setup.Map(target));
+		Module1.DestroyMap((StringMap*)Setup.Map(source));
 		Assert.Equal(0, *(int*)Setup.Map(source));
 	}
 
 	[Fact]
 	public void SetNodesLinkRotateAndIterateInOrder()
 	{
-		eval_dz* set = (eval_dz*)Setup.Proxy(Setup.Memory(32));
+		StringSetTree* set = (StringSetTree*)Setup.Proxy(Setup.Memory(32));
 		Module1.InitTree(set);
-		eval_dz.eval_b* begin = Module1.TreeBegin(set, (eval_dz.eval_b*)Setup.Memory(8));
-		eval_dz.eval_b* end = Module1.TreeEnd(set, (eval_dz.eval_b*)Setup.Memory(8));
-		Assert.True(Module1.TreeIteratorsEqual((eval_dz.eval_a*)begin, (eval_dz.eval_a*)end));
-		eval_be.eval_a* head = *(eval_be.eval_a**)((byte*)set + 24);
-		eval_be.eval_a*[] nodes = new eval_be.eval_a*[3];
+		StringSetTree.Iterator* begin = Module1.TreeBegin(set, (StringSetTree.Iterator*)Setup.Memory(8));
+		StringSetTree.Iterator* end = Module1.TreeEnd(set, (StringSetTree.Iterator*)Setup.Memory(8));
+		Assert.True(Module1.TreeIteratorsEqual((StringSetTree.ConstIterator*)begin, (StringSetTree.ConstIterator*)end));
+		SetTreeBase.Node* head = *(SetTreeBase.Node**)((byte*)set + 24);
+		SetTreeBase.Node*[] nodes = new SetTreeBase.Node*[3];
 		for (int index = 0; index < 3; index++)
 		{
-			nodes[index] = Module1.fr(set);
-			Module1.fm((eval_c8*)((byte*)nodes[index] + 12));
-			Module1.AssignManagedString("abc".Substring(index, 1), (eval_c8*)((byte*)nodes[index] + 12));
+			nodes[index] = Module1.BuyNode(set);
+			Module1.ConstructText((TextString*)((byte*)nodes[index] + 12));
+			Module1.AssignManagedString("abc".Substring(index, 1), (TextString*)((byte*)nodes[index] + 12));
 			*Module1.NodeLeft(nodes[index]) = head;
 			*Module1.NodeRight(nodes[index]) = head;
 		}
@@ -148,16 +148,16 @@ public unsafe class TreeTests
 		Assert.True(*Module1.TreeRootSlot(set) == nodes[0] && *Module1.NodeRight(nodes[0]) == nodes[1]);
 		Module1.RotateLeft(set, nodes[0]);
 		string visited = "";
-		for (Module1.TreeBegin(set, begin); Module1.TreeIteratorsDiffer((eval_dz.eval_a*)begin, (eval_dz.eval_a*)end); Module1.IncrementTreeIterator((eval_dz.eval_a*)begin))
+		for (Module1.TreeBegin(set, begin); Module1.TreeIteratorsDiffer((StringSetTree.ConstIterator*)begin, (StringSetTree.ConstIterator*)end); Module1.IncrementTreeIterator((StringSetTree.ConstIterator*)begin))
 		{
-			visited += Setup.Read((eval_c8*)((byte*)Module1.TreeIteratorNode((eval_dz.eval_a*)begin) + 12));
+			visited += Setup.Read((TextString*)((byte*)Module1.TreeIteratorNode((StringSetTree.ConstIterator*)begin) + 12));
 		}
 		Assert.Equal("abc", visited);
-		Assert.Throws<ArgumentException>(() => { Module1.IncrementTreeIterator((eval_dz.eval_a*)end); });
+		Assert.Throws<ArgumentException>(() => { Module1.IncrementTreeIterator((StringSetTree.ConstIterator*)end); });
 		Module1.ClearTree(set);
 		Assert.True(*Module1.TreeRootSlot(set) == head && *Module1.TreeLeftmostSlot(set) == head);
-		Assert.True(Module1.TreeIteratorsEqual((eval_dz.eval_a*)Module1.TreeBegin(set, begin), (eval_dz.eval_a*)end));
-		Module1.DestroySetWrapper((eval_eb*)set);
+		Assert.True(Module1.TreeIteratorsEqual((StringSetTree.ConstIterator*)Module1.TreeBegin(set, begin), (StringSetTree.ConstIterator*)end));
+		Module1.DestroySetWrapper((SetWrapper*)set);
 		Assert.Equal(0, *(int*)set);
 	}
 }
