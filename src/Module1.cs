@@ -602,7 +602,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void DeallocateChars(CharAllocator* allocator, byte* pointer, uint count)
 	{
-		FreeMemory((void*)pointer);
+		FreeMemory(pointer);
 	}
 
 	internal static byte* AllocateChars(CharAllocator* allocator, uint count)
@@ -680,7 +680,7 @@ internal unsafe partial class Module1
 		{
 			// Skips ahead to the next byte whose FoldCase value equals that of the pattern's first
 			// byte.
-			while (*start != 0 && FoldCase((int)(*start)) != FoldCase((int)(*pattern)))
+			while (*start != 0 && FoldCase(*start) != FoldCase(*pattern))
 			{
 				start = start + 1;
 			}
@@ -693,7 +693,7 @@ internal unsafe partial class Module1
 			// The first byte has already matched, so the end-of-pattern test comes after the step.
 			// A text that ends mid-match stops this loop, because its zero terminator is compared
 			// like any other byte.
-			while (FoldCase((int)(*textPos)) == FoldCase((int)(*patternPos)))
+			while (FoldCase(*textPos) == FoldCase(*patternPos))
 			{
 				textPos = textPos + 1;
 				patternPos = patternPos + 1;
@@ -1429,7 +1429,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateStrings(StringAllocator* allocator, TextString* pointer, uint count)
 	{
-		FreeMemory((void*)pointer);
+		FreeMemory(pointer);
 	}
 
 	internal static uint StringCapacity(StringVector* self)
@@ -1638,7 +1638,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateProxy(ProxyAllocator* allocator, ContainerProxy* pointer, uint count)
 	{
-		FreeMemory((void*)pointer);
+		FreeMemory(pointer);
 	}
 
 	internal static uint MaxCharCount(CharVector* self)
@@ -1793,7 +1793,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateNode(NodeAllocator* allocator, TreeNodeBase.Node* node, uint count)
 	{
-		FreeMemory((void*)node);
+		FreeMemory(node);
 	}
 
 	internal static void DestroyNodePointer(NodeSlotAllocator* allocator, TreeNodeBase.Node** slot)
@@ -2338,7 +2338,7 @@ internal unsafe partial class Module1
 		DestroyNodeValue(node);
 		if ((flags & 1u) != 0u)
 		{
-			FreeMemory((void*)node);
+			FreeMemory(node);
 		}
 		void* result = node;
 		return result;
@@ -2379,7 +2379,7 @@ internal unsafe partial class Module1
 		byte* end = dest + count;
 		if (count > 0)
 		{
-			CopyMemoryChecked((void*)dest, (uint)count, (void*)first, (uint)count);
+			CopyMemoryChecked(dest, (uint)count, first, (uint)count);
 		}
 		byte* result = end;
 		return result;
@@ -2485,7 +2485,7 @@ internal unsafe partial class Module1
 		byte* end = dest + (int)count;
 		if (count > 0u)
 		{
-			CopyMemoryChecked((void*)dest, count, (void*)first, count);
+			CopyMemoryChecked(dest, count, first, count);
 		}
 		byte* result = end;
 		return result;
@@ -2503,7 +2503,7 @@ internal unsafe partial class Module1
 		byte* end = dest + (int)count;
 		if (count > 0u)
 		{
-			CopyMemoryChecked((void*)dest, count, (void*)first, count);
+			CopyMemoryChecked(dest, count, first, count);
 		}
 		byte* result = end;
 		return result;
@@ -2547,7 +2547,7 @@ internal unsafe partial class Module1
 		byte* start = dest - count;
 		if (count > 0)
 		{
-			CopyMemoryChecked((void*)start, (uint)count, (void*)first, (uint)count);
+			CopyMemoryChecked(start, (uint)count, first, (uint)count);
 		}
 		byte* result = start;
 		return result;
@@ -2583,7 +2583,7 @@ internal unsafe partial class Module1
 		DestroyText(target);
 		if ((flags & 1u) != 0u)
 		{
-			FreeMemory((void*)target);
+			FreeMemory(target);
 		}
 		void* result = target;
 		return result;
@@ -2797,7 +2797,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateNode(SetNodeAllocator* allocator, SetTreeBase.Node* node, uint count)
 	{
-		FreeMemory((void*)node);
+		FreeMemory(node);
 	}
 
 	internal static void DestroyNodePointer(SetNodeSlotAllocator* allocator, SetTreeBase.Node** slot)
@@ -3089,7 +3089,7 @@ internal unsafe partial class Module1
 		DestroyNodeValue(node);
 		if ((flags & 1u) != 0u)
 		{
-			FreeMemory((void*)node);
+			FreeMemory(node);
 		}
 		void* result = node;
 		return result;
@@ -3131,7 +3131,7 @@ internal unsafe partial class Module1
 	internal static bool CharsEqualNoCase(byte left, byte right)
 	{
 		int equal;
-		if (FoldCase((int)left) == FoldCase((int)right))
+		if (FoldCase(left) == FoldCase(right))
 		{
 			equal = 1;
 		}
@@ -3398,7 +3398,7 @@ internal unsafe partial class Module1
 	internal static bool ShouldRunNativeInitialization()
 	{
 		int result;
-		if ((HasProcessInitialization() && !processInitialized) || (HasNativeInitializers() && !nativeInitialized && (int)nativeStartupState == 0))
+		if ((HasProcessInitialization() && !processInitialized) || (HasNativeInitializers() && !nativeInitialized && nativeStartupState == 0))
 		{
 			result = 1;
 		}
@@ -3524,7 +3524,7 @@ internal unsafe partial class Module1
 		}
 		catch
 		{
-			ThrowNestedLoadException(exception, (Exception)null);
+			ThrowNestedLoadException(exception, null);
 		}
 	}
 
@@ -3571,7 +3571,7 @@ internal unsafe partial class Module1
 			{
 				CleanupAfterFailure(support, null);
 			}
-			ThrowLoadException(GetMessage((MessageHolder*)support), (Exception)null);
+			ThrowLoadException(GetMessage((MessageHolder*)support), null);
 		}
 	}
 
@@ -3634,7 +3634,7 @@ internal unsafe partial class Module1
 		if (lockHandle != null)
 		{
 			IntPtr pointer = new IntPtr(lockHandle);
-			return (ValueType)GCHandle.FromIntPtr(pointer);
+			return GCHandle.FromIntPtr(pointer);
 		}
 		return null;
 	}

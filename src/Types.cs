@@ -505,7 +505,7 @@ internal struct UncheckedTag
 }
 
 /// <summary>
-/// Types met only in the signatures of imports no job calls: empty.
+/// Types met only in the signatures of imports that nothing calls: empty.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 [NativeCppClass]
