@@ -670,8 +670,8 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Finds the first place where pattern occurs in text, comparing bytes after passing each
-	/// through FoldCase. Returns a pointer into text, or null. Each failed attempt restarts one
-	/// byte later, so the cost grows with text length times pattern length.
+	/// through FoldCase. Returns a pointer into text, or null. Each failed attempt restarts one byte
+	/// later, so the cost grows with text length times pattern length.
 	/// </summary>
 	internal static byte* FindNoCase(byte* text, byte* pattern)
 	{
@@ -759,8 +759,8 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Swaps the proxy pointers held in each container's first word, then passes the two proxies,
-	/// already swapped, to SwapProxyContainers. The order matters because SwapProxyContainers sees
-	/// the proxies after the exchange.
+	/// already swapped, to SwapProxyContainers. The order matters because SwapProxyContainers sees the proxies after the
+	/// exchange.
 	/// </summary>
 	internal static void SwapContainers(ContainerBase* container, ContainerBase* other)
 	{
@@ -1045,8 +1045,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same four cases as AssignChars, using 28-byte strings, with ClearStrings emptying self when
-	/// other is empty.
+	/// Same four cases as AssignChars, using 28-byte strings, with ClearStrings emptying self when other is
+	/// empty.
 	/// </summary>
 	internal static StringVector* AssignStrings(StringVector* self, StringVector* other)
 	{
@@ -1380,8 +1380,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Copies the other tree's nodes beneath this tree's head through CopySubtree, then takes the
-	/// count from other. Leftmost and rightmost are recomputed from the new root, because other's
+	/// Copies the other tree's nodes beneath this tree's head through CopySubtree, then takes the count
+	/// from other. Leftmost and rightmost are recomputed from the new root, because other's
 	/// pointers refer to other's nodes. An empty copy points both at the head.
 	/// </summary>
 	internal static void CopyTree(StringMapTree* tree, StringMapTree* other)
@@ -1406,8 +1406,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// The comparer argument is not used; ordering comes entirely from TextLess on the two key
-	/// strings. Lookups and inserts must therefore agree on TextLess.
+	/// The comparer argument is not used; ordering comes entirely from TextLess on the two key strings.
+	/// Lookups and inserts must therefore agree on TextLess.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool KeyLess(KeyComparer* comparer, TextString* left, TextString* right)
@@ -1540,8 +1540,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Iterators from different containers, or an unbound left one, go to InvalidParameter instead
-	/// of comparing unequal.
+	/// Iterators from different containers, or an unbound left one, go to InvalidParameter instead of
+	/// comparing unequal.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool CharIteratorsEqual(ConstCharIterator* left, ConstCharIterator* right)
@@ -1586,9 +1586,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// The head is the end position and holds no value, so dereferencing it goes to
-	/// InvalidParameter. The test compares against offset 24 of what IteratorContainer returns for
-	/// the iterator, which is the same offset as a tree's head pointer.
+	/// The head is the end position and holds no value, so dereferencing it goes to InvalidParameter. The
+	/// test compares against offset 24 of what IteratorContainer returns for the iterator, which is the same
+	/// offset as a tree's head pointer.
 	/// </summary>
 	internal static StringPair* DereferenceTreeIterator(StringMapTree.ConstIterator* iterator)
 	{
@@ -1822,8 +1822,7 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// The pointer must lie in [first, last] of the container, with last included because end is a
-	/// valid position. With no container, or a pointer outside that range, InvalidParameter is
-	/// called.
+	/// valid position. With no container, or a pointer outside that range, InvalidParameter is called.
 	/// </summary>
 	internal static ConstCharIterator* ConstructConstCharIterator(ConstCharIterator* iterator, byte* pointer, ContainerBase* container)
 	{
@@ -2010,8 +2009,7 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Moves to the in-order predecessor. From end (the head) it goes to the rightmost node kept in
-	/// the head's right slot. In an empty tree that slot is the head itself, and InvalidParameter
-	/// is called.
+	/// the head's right slot. In an empty tree that slot is the head itself, and InvalidParameter is called.
 	/// </summary>
 	internal static void DecrementTreeIteratorCore(StringMapTree.ConstIterator* iterator)
 	{
@@ -2055,10 +2053,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Moves to the in-order successor. Incrementing the end position (the head) goes to
-	/// InvalidParameter. With a right subtree, the successor is that subtree's leftmost node.
-	/// Otherwise it climbs while coming from a right child. Climbing off the root reaches the head,
-	/// which is end.
+	/// Moves to the in-order successor. Incrementing the end position (the head) goes to InvalidParameter.
+	/// With a right subtree, the successor is that subtree's leftmost node. Otherwise it climbs
+	/// while coming from a right child. Climbing off the root reaches the head, which is end.
 	/// </summary>
 	internal static void IncrementTreeIteratorCore(StringMapTree.ConstIterator* iterator)
 	{
@@ -2369,9 +2366,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Copies last minus first bytes through CopyMemoryChecked, passing that count as both the
-	/// destination size and the length. Returns one past the last byte written. A count of zero
-	/// copies nothing and returns dest.
+	/// Copies last minus first bytes through CopyMemoryChecked, passing that count as both the destination
+	/// size and the length. Returns one past the last byte written. A count of zero copies nothing
+	/// and returns dest.
 	/// </summary>
 	internal static byte* CopyChars(byte* first, byte* last, byte* dest, IteratorCategoryTag category, ScalarPointerTag pointerCategory, RangeTag tag)
 	{
@@ -2575,8 +2572,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same flag rule as DeleteNode: DestroyText always runs, and FreeMemory runs only when bit 0
-	/// is set.
+	/// Same flag rule as DeleteNode: DestroyText always runs, and FreeMemory runs only when bit 0 is set.
 	/// </summary>
 	internal static void* DeleteString(TextString* target, uint flags)
 	{
@@ -3349,8 +3345,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// True when nativeEntryState is uint.MaxValue, or when nativeEntryOwner is anything but
-	/// uint.MaxValue. Otherwise it is true unless nativeEntryState is 0 or 1.
+	/// True when nativeEntryState is uint.MaxValue, or when nativeEntryOwner is anything but uint.MaxValue. Otherwise
+	/// it is true unless nativeEntryState is 0 or 1.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsStartupPending()
@@ -3391,8 +3387,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// True when HasProcessInitialization() holds and processInitialized is false, or when
-	/// HasNativeInitializers() holds, nativeInitialized is false and nativeStartupState is zero.
+	/// True when HasProcessInitialization() holds and processInitialized is false, or when HasNativeInitializers() holds, nativeInitialized is false
+	/// and nativeStartupState is zero.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldRunNativeInitialization()
@@ -3464,8 +3460,8 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Clears the flags that ShouldRunNativeInitialization tests, so a later check asks for
-	/// initialization again. nativeStartupState is reset only after TerminateNative has run, and
-	/// only when nativeInitializedAtStart was set.
+	/// initialization again. nativeStartupState is reset only after TerminateNative has run, and only when nativeInitializedAtStart was
+	/// set.
 	/// </summary>
 	internal static int UninitializeNative(void* cookie)
 	{
@@ -3493,9 +3489,8 @@ internal unsafe partial class Module1
 		// only the first caller through, even when unload is raised twice or on several threads.
 		if (isModuleInitialized != 0 && Interlocked.Exchange(ref exitStarted, 1) == 0)
 		{
-			// The decrement result is taken before RunQuickExitList runs, so the
-			// UninitializeForLastUser decision belongs to this call. Only the caller that brings
-			// the count to zero runs UninitializeForLastUser.
+			// The decrement result is taken before RunQuickExitList runs, so the UninitializeForLastUser decision belongs to
+			// this call. Only the caller that brings the count to zero runs UninitializeForLastUser.
 			bool lastUser = Interlocked.Decrement(ref userCount) == 0;
 			RunQuickExitList();
 			if (lastUser)
