@@ -639,32 +639,14 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool SameTextContainer(TextIteratorBase* left, TextIteratorBase* right)
 	{
-		int same;
-		if (*(int*)left == *(int*)right)
-		{
-			same = 1;
-		}
-		else
-		{
-			same = 0;
-		}
-		bool result = same != 0;
+		bool result = *(int*)left == *(int*)right;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasTextContainer(TextIteratorBase* iterator)
 	{
-		int has;
-		if (*(int*)iterator != 0)
-		{
-			has = 1;
-		}
-		else
-		{
-			has = 0;
-		}
-		bool result = has != 0;
+		bool result = *(int*)iterator != 0;
 		return result;
 	}
 
@@ -721,16 +703,7 @@ internal unsafe partial class Module1
 		{
 			InvalidParameter();
 		}
-		int equal;
-		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
-		{
-			equal = 1;
-		}
-		else
-		{
-			equal = 0;
-		}
-		bool result = equal != 0;
+		bool result = *(int*)((byte*)left + 4) == *(int*)((byte*)right + 4);
 		return result;
 	}
 
@@ -795,32 +768,14 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool SameIteratorContainer(IteratorBase* left, IteratorBase* right)
 	{
-		int same;
-		if (*(int*)left == *(int*)right)
-		{
-			same = 1;
-		}
-		else
-		{
-			same = 0;
-		}
-		bool result = same != 0;
+		bool result = *(int*)left == *(int*)right;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasIteratorContainer(IteratorBase* iterator)
 	{
-		int has;
-		if (*(int*)iterator != 0)
-		{
-			has = 1;
-		}
-		else
-		{
-			has = 0;
-		}
-		bool result = has != 0;
+		bool result = *(int*)iterator != 0;
 		return result;
 	}
 
@@ -874,16 +829,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasRecordName(Record* record)
 	{
-		int has;
-		if (!TextEmpty((TextString*)((byte*)record + 148)))
-		{
-			has = 1;
-		}
-		else
-		{
-			has = 0;
-		}
-		bool result = has != 0;
+		bool result = !TextEmpty((TextString*)((byte*)record + 148));
 		return result;
 	}
 
@@ -987,16 +933,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool CharsEmpty(CharVector* self)
 	{
-		int empty;
-		if (CharCount(self) == 0u)
-		{
-			empty = 1;
-		}
-		else
-		{
-			empty = 0;
-		}
-		bool result = empty != 0;
+		bool result = CharCount(self) == 0u;
 		return result;
 	}
 
@@ -1149,16 +1086,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool CharIteratorsDiffer(ConstCharIterator* left, ConstCharIterator* right)
 	{
-		int differ;
-		if (!CharIteratorsEqual(left, right))
-		{
-			differ = 1;
-		}
-		else
-		{
-			differ = 0;
-		}
-		bool result = differ != 0;
+		bool result = !CharIteratorsEqual(left, right);
 		return result;
 	}
 
@@ -1178,16 +1106,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TreeIteratorsDiffer(StringMapTree.ConstIterator* left, StringMapTree.ConstIterator* right)
 	{
-		int differ;
-		if (!TreeIteratorsEqual(left, right))
-		{
-			differ = 1;
-		}
-		else
-		{
-			differ = 0;
-		}
-		bool result = differ != 0;
+		bool result = !TreeIteratorsEqual(left, right);
 		return result;
 	}
 
@@ -1550,16 +1469,7 @@ internal unsafe partial class Module1
 		{
 			InvalidParameter();
 		}
-		int equal;
-		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
-		{
-			equal = 1;
-		}
-		else
-		{
-			equal = 0;
-		}
-		bool result = equal != 0;
+		bool result = *(int*)((byte*)left + 4) == *(int*)((byte*)right + 4);
 		return result;
 	}
 
@@ -1611,16 +1521,7 @@ internal unsafe partial class Module1
 		{
 			InvalidParameter();
 		}
-		int equal;
-		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
-		{
-			equal = 1;
-		}
-		else
-		{
-			equal = 0;
-		}
-		bool result = equal != 0;
+		bool result = *(int*)((byte*)left + 4) == *(int*)((byte*)right + 4);
 		return result;
 	}
 
@@ -2116,16 +2017,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool StringListIteratorsDiffer(ConstStringListIterator* left, ConstStringListIterator* right)
 	{
-		int differ;
-		if (!StringListIteratorsEqual(left, right))
-		{
-			differ = 1;
-		}
-		else
-		{
-			differ = 0;
-		}
-		bool result = differ != 0;
+		bool result = !StringListIteratorsEqual(left, right);
 		return result;
 	}
 
@@ -2193,16 +2085,7 @@ internal unsafe partial class Module1
 		{
 			InvalidParameter();
 		}
-		int equal;
-		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
-		{
-			equal = 1;
-		}
-		else
-		{
-			equal = 0;
-		}
-		bool result = equal != 0;
+		bool result = *(int*)((byte*)left + 4) == *(int*)((byte*)right + 4);
 		return result;
 	}
 
@@ -2642,16 +2525,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TreeEmpty(StringMapTree* tree)
 	{
-		int empty;
-		if (TreeSize(tree) == 0u)
-		{
-			empty = 1;
-		}
-		else
-		{
-			empty = 0;
-		}
-		bool result = empty != 0;
+		bool result = TreeSize(tree) == 0u;
 		return result;
 	}
 
@@ -2851,32 +2725,14 @@ internal unsafe partial class Module1
 		{
 			InvalidParameter();
 		}
-		int equal;
-		if (*(int*)((byte*)left + 4) == *(int*)((byte*)right + 4))
-		{
-			equal = 1;
-		}
-		else
-		{
-			equal = 0;
-		}
-		bool result = equal != 0;
+		bool result = *(int*)((byte*)left + 4) == *(int*)((byte*)right + 4);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TreeIteratorsDiffer(StringSetTree.ConstIterator* left, StringSetTree.ConstIterator* right)
 	{
-		int differ;
-		if (!TreeIteratorsEqual(left, right))
-		{
-			differ = 1;
-		}
-		else
-		{
-			differ = 0;
-		}
-		bool result = differ != 0;
+		bool result = !TreeIteratorsEqual(left, right);
 		return result;
 	}
 
@@ -3126,16 +2982,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool CharsEqualNoCase(byte left, byte right)
 	{
-		int equal;
-		if (FoldCase(left) == FoldCase(right))
-		{
-			equal = 1;
-		}
-		else
-		{
-			equal = 0;
-		}
-		bool result = equal != 0;
+		bool result = FoldCase(left) == FoldCase(right);
 		return result;
 	}
 
@@ -3351,16 +3198,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsStartupPending()
 	{
-		int isSet;
 		if (nativeEntryState == uint.MaxValue)
-		{
-			isSet = 0;
-		}
-		else
-		{
-			isSet = 1;
-		}
-		if ((byte)isSet == 0)
 		{
 			return true;
 		}
@@ -3368,16 +3206,8 @@ internal unsafe partial class Module1
 		{
 			return true;
 		}
-		int result;
-		if (nativeEntryState != 1u && nativeEntryState != 0u)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return (byte)result != 0;
+		bool result = nativeEntryState != 1u && nativeEntryState != 0u;
+		return result;
 	}
 
 	internal static int KeepAliveCallback(void* cookie)
@@ -3393,16 +3223,8 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldRunNativeInitialization()
 	{
-		int result;
-		if ((HasProcessInitialization() && !processInitialized) || (HasNativeInitializers() && !nativeInitialized && nativeStartupState == 0))
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return (byte)result != 0;
+		bool result = (HasProcessInitialization() && !processInitialized) || (HasNativeInitializers() && !nativeInitialized && nativeStartupState == 0);
+		return result;
 	}
 
 	internal static void ResetModuleInitialized()
@@ -3638,16 +3460,8 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasModuleLock()
 	{
-		int result;
-		if (GetModuleLockObject() == null)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return (byte)result != 0;
+		bool result = GetModuleLockObject() != null;
+		return result;
 	}
 
 	/// <summary>
